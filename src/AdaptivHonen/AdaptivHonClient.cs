@@ -6,7 +6,6 @@ using System.Threading;
 using AsyncSock;
 
 namespace AdaptivHonen {
-    public delegate void Textdelegate(string text);
     /// <summary>
     /// success is false when the returned values fail the plausibility check. addedinfo then
     /// carries the localized error text; otherwise it carries the success text.

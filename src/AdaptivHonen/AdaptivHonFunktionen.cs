@@ -1062,12 +1062,12 @@ namespace AdaptivHonen
 			int count = 0;
 			while (Math.Abs(dAlpha) > 0.000001 || Math.Abs(dBeta) > 0.000001)
 			{
-				double f1 = FhAlpha.F1(Alpha_wt, Beta_H, RAD1_Schraegungswinkel_Beta, RAD1_Zaehnezahl_z, RAD2_Zaehnezahl_z, phi_0, normalmodul_mn, d01_korr, Alpha_phi, achskreuzwinkel_sigmaH);
-				double f1Alpha = FhAlpha.F1(Alpha_wt + delta, Beta_H, RAD1_Schraegungswinkel_Beta, RAD1_Zaehnezahl_z, RAD2_Zaehnezahl_z, phi_0, normalmodul_mn, d01_korr, Alpha_phi, achskreuzwinkel_sigmaH);
-				double f1Beta = FhAlpha.F1(Alpha_wt, Beta_H + delta, RAD1_Schraegungswinkel_Beta, RAD1_Zaehnezahl_z, RAD2_Zaehnezahl_z, phi_0, normalmodul_mn, d01_korr, Alpha_phi, achskreuzwinkel_sigmaH);
-				double f2 = FhAlpha.F2(Alpha_wt, Beta_H, RAD2_Zaehnezahl_z, phi_0, normalmodul_mn, d01_korr, RAD1_Zaehnezahl_z, Zahndicke1, RAD2_Profilverschiebung_x);
-				double f2Alpha = FhAlpha.F2(Alpha_wt + delta, Beta_H, RAD2_Zaehnezahl_z, phi_0, normalmodul_mn, d01_korr, RAD1_Zaehnezahl_z, Zahndicke1, RAD2_Profilverschiebung_x);
-				double f2Beta = FhAlpha.F2(Alpha_wt, Beta_H + delta, RAD2_Zaehnezahl_z, phi_0, normalmodul_mn, d01_korr, RAD1_Zaehnezahl_z, Zahndicke1, RAD2_Profilverschiebung_x);
+				double f1 = F1_T2(Alpha_wt, Beta_H, RAD2_Zaehnezahl_z, phi_0, normalmodul_mn, d01_korr, RAD1_Zaehnezahl_z, RAD1_Schraegungswinkel_Beta, Alpha_phi, achskreuzwinkel_sigmaH);
+				double f1Alpha = F1_T2(Alpha_wt + delta, Beta_H, RAD2_Zaehnezahl_z, phi_0, normalmodul_mn, d01_korr, RAD1_Zaehnezahl_z, RAD1_Schraegungswinkel_Beta, Alpha_phi, achskreuzwinkel_sigmaH);
+				double f1Beta = F1_T2(Alpha_wt, Beta_H + delta, RAD2_Zaehnezahl_z, phi_0, normalmodul_mn, d01_korr, RAD1_Zaehnezahl_z, RAD1_Schraegungswinkel_Beta, Alpha_phi, achskreuzwinkel_sigmaH);
+				double f2 = F2_T2(Alpha_wt, Beta_H, RAD2_Zaehnezahl_z, phi_0, normalmodul_mn, d01_korr, RAD1_Zaehnezahl_z, Zahndicke1, RAD2_Profilverschiebung_x);
+				double f2Alpha = F2_T2(Alpha_wt + delta, Beta_H, RAD2_Zaehnezahl_z, phi_0, normalmodul_mn, d01_korr, RAD1_Zaehnezahl_z, Zahndicke1, RAD2_Profilverschiebung_x);
+				double f2Beta = F2_T2(Alpha_wt, Beta_H + delta, RAD2_Zaehnezahl_z, phi_0, normalmodul_mn, d01_korr, RAD1_Zaehnezahl_z, Zahndicke1, RAD2_Profilverschiebung_x);
 
 				double dF1dAlpha = (f1Alpha - f1) / delta;
 				double dF1dBeta = (f1Beta - f1) / delta;

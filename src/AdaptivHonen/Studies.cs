@@ -1,4 +1,3 @@
-using Dorlario.Ethernet;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,0 +1,9 @@
+namespace AdaptivHonen
+{
+    public interface IEKalibrierrad
+    {
+        int Zaehnezahl { get; set; }
+        double Zweikugelmass { get; set; }
+        double Messkugeldurchmesser { get; set; }
+    }
+}
