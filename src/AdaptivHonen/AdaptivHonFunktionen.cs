@@ -486,6 +486,7 @@ namespace AdaptivHonen
 			// a = (db1 + db2) / (2·cos αwt), where d·cos αt is each base diameter.
 			double Achsabstand_Prk = (d01_Wkst * Math.Cos(fkt.rad(alphattemp_Prk)) / Math.Cos(fkt.rad(Alphawt_korr)) + dw1_Prk) * 0.5;
 			Struktur.ausgabedaten.aKalibrierrad.Profilverschiebung = Profilverschiebungsfaktor_Prk;
+			Struktur.ausgabedaten.aKalibrierrad.Kalibriermass = Achsabstand_Prk;
 			Kalibrierachsabstand = Achsabstand_Prk;
 			return Kalibrierachsabstand;
 		}
@@ -1134,7 +1135,7 @@ namespace AdaptivHonen
 			double beta_wH = fkt.grad(Math.Atan(Math.Tan(fkt.rad(Beta_H)) * dwH / d02));
 			double Sigma_A2 = beta_wA + beta_wH;
 
-			return new FhAlpha.Ausgabe() { Achskreuzwinkel_SigmaA = Sigma_A2, Achsabstand_aA = Achsabstand_aA, Achsabstand_aW = Achsabstand_aW, Schraegungswinkel_betaA = RAD3_Schraegungswinkel_Beta1, Schraegungswinkel_betaH = Beta_H, Waelzkreisdurchmesser_dwA = RAD3_Waelzkreisdurchmesser_dw, Waelzkreisdurchmesser_dwH = dwH, Betriebseingriffswinkel_awtA = Alpha_wtA_end, Betriebseingriffswinkel_awtH = Alpha_wt2, Betriebseingriffswinkel_awtW = Alpha_wtA };
+			return new FhAlpha.Ausgabe() { Achskreuzwinkel_SigmaA = Sigma_A2, Achsabstand_aA = Achsabstand_aA, Achsabstand_aW = Achsabstand_aW, Schraegungswinkel_betaA = RAD3_Schraegungswinkel_Beta1, Schraegungswinkel_betaH = Beta_H, Waelzkreisdurchmesser_dwA = RAD3_Waelzkreisdurchmesser_dw, Waelzkreisdurchmesser_dwH = dwH, Betriebseingriffswinkel_awtA = Alpha_wtA_end, Betriebseingriffswinkel_awtH = Alpha_wt2, Betriebseingriffswinkel_awtW = Alpha_wt };
 		}
 
 		/// <summary>
@@ -1579,10 +1580,10 @@ namespace AdaptivHonen
 		double HR_Grundzahndicke_sbn2,
 		double alpha_wt2)
 		{
-			double match1 = (HR_Zaehnezahl_z2 * (Math.Tan(fkt.rad(alpha_wt2)) - alpha_wt2));
+			double match1 = (HR_Zaehnezahl_z2 * (Math.Tan(fkt.rad(alpha_wt2)) - fkt.rad(alpha_wt2)));
 			double match2 = (fkt.ASin(HR_Zaehnezahl_z2 * ABR_Grundkreisdurchmesser_db1 / (ABR_Zaehnezahl_z1 * HR_Grundkreisdurchmesser_db2) * Math.Sin(fkt.rad(alpha_wt2))));
 			double match4 = ABR_Zaehnezahl_z1 * (Math.Tan(match2) - match2);
-			double match3 = (ABR_Grundzahndicke_sbn1 + HR_Grundzahndicke_sbn2 + Normalflankenspiel_jn) / (Normalmodul_mn * Math.Cos(fkt.rad(Normaleingriffswinkel_alphan))) + Math.PI;
+			double match3 = (ABR_Grundzahndicke_sbn1 + HR_Grundzahndicke_sbn2 + Normalflankenspiel_jn) / (Normalmodul_mn * Math.Cos(fkt.rad(Normaleingriffswinkel_alphan))) - Math.PI;
 			return match1 + match4 - match3;
 		}
 
@@ -2637,8 +2638,9 @@ namespace AdaptivHonen
 		/// <summary>
 		/// Runout: the curve minus a moving average over 4 teeth goes through the tooth action
 		/// filter and is added back. It is then averaged again, and the peak-to-peak is combined
-		/// with the per-revolution values. A sine fit supplies Rundheit, and the runout as well
-		/// unless RunoutUseSineRegression is off.
+		/// with the per-revolution values. A sine fit supplies the runout unless
+		/// RunoutUseSineRegression is off. For workpieces, the first-harmonic fit of the averaged
+		/// curve gives Exzentrizitaet and Rundheit.
 		/// </summary>
 		private List<gimbal_head_point> fkt_Rundlauffehler_aus_Messkurve2(int WKS)
 		{
@@ -2749,10 +2751,6 @@ namespace AdaptivHonen
 				Messkurve_Regressionssinus = new List<gimbal_head_point>();
 				for (int i = 0; i < Messkurve.Count; i++)
 					Messkurve_Regressionssinus.Add(new gimbal_head_point(Messkurve[i].i, points[i].Y));
-
-				// Rundheit is always taken from the sine fit, whatever RunoutUseSineRegression
-				// says.
-				Struktur.ausgabedaten.aWerkstueck.Rundheit = sinerunout;
 			}
 			catch (Exception exc)
 			{
@@ -2783,6 +2781,11 @@ namespace AdaptivHonen
 			double exzentrizitaet = 0;
 			double rundheit = 0;
 			fkt_exzentrizitaet_rundheit(rundW, out exzentrizitaet, out rundheit);
+			if (WKS >= 1)
+			{
+				Struktur.ausgabedaten.aWerkstueck.Exzentrizitaet = exzentrizitaet;
+				Struktur.ausgabedaten.aWerkstueck.Rundheit = rundheit;
+			}
 
 			List<gimbal_head_point> return_list = new List<gimbal_head_point>();
 			for (int i = 0; i < mss1.Count; i++)
@@ -2935,28 +2938,29 @@ namespace AdaptivHonen
 		}
 
 		/// <summary>
-		/// Smooths the curve in place with a window of Count/40 to each side, then returns its
-		/// peak-to-peak. The first and last window samples keep their values. Example: 4000 samples
-		/// average over 200.
+		/// Smooths a copy of the curve with a window of Count/40 to each side, then returns its
+		/// peak-to-peak; the curve itself is left unchanged. The first and last window samples keep
+		/// their values. Example: 4000 samples average over 200.
 		/// </summary>
 		public double SpitzeSpitze(List<gimbal_head_point> kurve)
 		{
 			double max = -99999999999.0;
 			double min = 99999999999.0;
 			int fenstergröße = kurve.Count / 40;
+			List<double> kopie = kurve.Select(punkt => punkt.x).ToList();
 
 			for (int i = fenstergröße; i < kurve.Count - fenstergröße; i++)
 			{
 				double mittelwert = 0;
 				for (int j = -1 * fenstergröße; j < fenstergröße; j++)
-					mittelwert += kurve[i + j].x;
-				kurve[i].x = mittelwert / (fenstergröße * 2.0);
+					mittelwert += kopie[i + j];
+				kopie[i] = mittelwert / (fenstergröße * 2.0);
 			}
 
-			foreach (gimbal_head_point item in kurve)
+			foreach (double item in kopie)
 			{
-				max = Math.Max(item.x, max);
-				min = Math.Min(item.x, min);
+				max = Math.Max(item, max);
+				min = Math.Min(item, min);
 			}
 
 			return max - min;
