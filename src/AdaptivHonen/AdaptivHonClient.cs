@@ -594,6 +594,7 @@ namespace AdaptivHonen {
                 using (System.IO.StreamWriter csv = System.IO.File.CreateText(Speicherpfad + csv_dateiname)) {
                     csv.WriteLine(csv_head_top);
                 }
+                csv_lines = new string[] { csv_head_top };
             }
 
             // Above 5000 lines, the history acts as a fixed-length window. Data lines shift up one
