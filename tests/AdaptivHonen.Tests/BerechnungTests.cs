@@ -45,10 +45,11 @@ namespace AdaptivHonen.Tests
             Assert.Equal(10.0000, k.Achskreuzwinkel_SigmaA, 3);
         }
 
-        [Fact]
-        public void Fhalpha_WithoutProfileCorrection_AgreesWithT2()
+        /// <summary>
+        /// Ball dimension over 3.5 mm balls of the 41-tooth gear with shift 0.2.
+        /// </summary>
+        private double Kugelmass41()
         {
-            AbrichterHonradT2.Ausgabe t2 = T2();
             AdaptivHonStruktur rad1 = new AdaptivHonStruktur();
             rad1.eingabedaten.eAllgemein.Normalmodul = 2;
             rad1.eingabedaten.eAllgemein.Normaleingriffswinkel = 20;
@@ -56,7 +57,40 @@ namespace AdaptivHonen.Tests
             rad1.eingabedaten.eWerkstueck.Zaehnezahl = 41;
             rad1.eingabedaten.eWerkstueck.Messkugeldurchmesser = 3.5;
             f.Struktur_Austausch = rad1;
-            double mdk = f.Paarung_Rohteil_Pruefrad_BSF(0.2);
+            return f.Paarung_Rohteil_Pruefrad_BSF(0.2);
+        }
+
+        [Fact]
+        public void Profilverschiebung_FromBallDimension()
+        {
+            Assert.Equal(0.2, f.Profilversch_WKS_berechnen(Kugelmass41(), 3.5), 4);
+        }
+
+        [Fact]
+        public void RingShiftFromWorkpiece_AndBack_AgreeWithT2()
+        {
+            AbrichterHonradT2.Ausgabe t2 = T2();
+            double dw1 = f.Paarung_Abrichter_Honring(new AbrichterHonradT1.Eingabe { Normalmodul_mn = 2, Normaleingriffswinkel_Alphan = 20, Achskreuzwinkel_SigmaA = 10, Achsabstand_aw = t2.Achsabstand_a, ABR_Zaehnezahl_z1 = 41, ABR_Profilverschiebung_x1 = 0.2, ABR_Schraegungswinkel_Beta1 = 15, HR_Zaehnezahl_z2 = -97 }, false).ABR_Waelzkreisdurchmesser_dw1;
+            double mdk = Kugelmass41();
+            AdaptivHonFunktionen.KorrekturC_AchseVsd korrektur = new AdaptivHonFunktionen.KorrekturC_AchseVsd();
+
+            AdaptivHonFunktionen.KorrekturC_AchseVsd.Ausgabe_HrWks ring = korrektur.HrWks_Berechnung(new AdaptivHonFunktionen.KorrekturC_AchseVsd.Eingabe_HrWks { Normalmodul_mn = 2, Normaleingriffswinkel_Alphan = 20, Achskreuzwinkel_SigmaH = 10, RAD1_Zaehnezahl_z1 = 41, RAD1_Schraegungswinkel_Beta1 = 15, RAD1_Waelzkreisdurchmesser_dw = dw1, RAD1_Kugelmass_MdK = mdk, RAD1_Kugeldurchmesser_DM = 3.5, RAD2_Zaehnezahl_z2 = -97 });
+            Assert.Equal(0.1, ring.RAD2_Profilverschiebungsfaktor_x, 4);
+            Assert.Equal(t2.Schrägungswinkel_beta, ring.RAD2_Schraegungswinkel_beta, 4);
+
+            double x1 = korrektur.HrVsd_Berechnung(new AdaptivHonFunktionen.KorrekturC_AchseVsd.Eingabe_HrVsd { Normalmodul_mn = 2, Normaleingriffswinkel_Alphan = 20, Achskreuzwinkel_SigmaH = 10, Achsabstand_aw = t2.Achsabstand_a, RAD1_Zaehnezahl_z1 = 41, RAD1_Schraegungswinkel_Soll_Beta1 = 15, RAD2_Zaehnezahl_z2 = -97, RAD2_Schraegungswinkel_Beta2 = t2.Schrägungswinkel_beta, RAD2_Profilverschiebungsfaktor_x = 0.1 });
+            Assert.Equal(0.2, x1, 4);
+
+            // Without profile correction the corrected ring shift is the plain one.
+            double x2 = f.BerechnungKorrigierterProfFaktorHonrad(new FhAlpha.Eingabe { Normalmodul_mn = 2, Normaleingriffswinkel_Alphan = 20, Achskreuzwinkel_SigmaH = 10, RAD1_Zaehnezahl_z = 41, RAD1_Schraegungswinkel_Beta = 15, RAD1_Fussnutzkreis_dNf = 82, RAD1_Kopfnutzkreisdurchmesser_dNa = 88, RAD1_Kugelmass_MdK = mdk, RAD1_Kugeldurchmesser_Dm = 3.5, RAD1_Waelzkreisdurchmesser_dw1 = dw1, RAD2_Zaehnezahl_z = -97 });
+            Assert.Equal(0.1, x2, 4);
+        }
+
+        [Fact]
+        public void Fhalpha_WithoutProfileCorrection_AgreesWithT2()
+        {
+            AbrichterHonradT2.Ausgabe t2 = T2();
+            double mdk = Kugelmass41();
             Func<int, double, FhAlpha.Ausgabe> fhalpha = (z3, x3) => f.fhalpha(new FhAlpha.Eingabe { Normalmodul_mn = 2, Normaleingriffswinkel_Alphan = 20, Achskreuzwinkel_SigmaH = 10, Profilkorrektur_deltaHalpha = 0, RAD1_Zaehnezahl_z = 41, RAD1_Profilverschiebung_x = 0.2, RAD1_Schraegungswinkel_Beta = 15, RAD1_Fussnutzkreis_dNf = 82, RAD1_Kopfnutzkreisdurchmesser_dNa = 88, RAD1_Kugelmass_MdK = mdk, RAD1_Kugeldurchmesser_Dm = 3.5, RAD2_Zaehnezahl_z = -97, RAD2_Profilverschiebung_x = 0.1, RAD3_Zaehnezahl_z = z3, RAD3_Profilverschiebung_x = x3, RAD3_Schraegungswinkel_Beta = 15 });
 
             // Dresser equal to the workpiece: both meshes are the T2 pair.
