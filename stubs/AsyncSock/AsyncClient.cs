@@ -16,7 +16,6 @@ namespace AsyncSock
     {
         private TcpClient tcp;
         private NetworkStream stream;
-        private bool trennen;
 
         public event TextEventArgs NeueDaten;
         public event TextEventArgs Fehler;
@@ -36,7 +35,6 @@ namespace AsyncSock
                 tcp = new TcpClient();
                 tcp.Connect(IPAdress, Port);
                 stream = tcp.GetStream();
-                trennen = false;
                 new Thread(Empfangen) { IsBackground = true }.Start(stream);
             }
             catch (Exception ex)
@@ -61,7 +59,7 @@ namespace AsyncSock
 
         public void Disconnect()
         {
-            trennen = true;
+            stream = null;
             tcp?.Close();
             tcp = null;
         }
@@ -87,7 +85,8 @@ namespace AsyncSock
                         nachricht.Clear();
                     }
                 }
-                if (!trennen)
+                // A stream that is no longer the current one was closed by Disconnect.
+                if (netz == stream)
                 {
                     tcp?.Close();
                     Fehler?.Invoke("FehlerVerbindungVerloren Gegenstelle hat die Verbindung geschlossen");
@@ -95,7 +94,7 @@ namespace AsyncSock
             }
             catch (Exception ex)
             {
-                if (!trennen)
+                if (netz == stream)
                     Fehler?.Invoke("FehlerDatenempfang " + ex.Message);
             }
         }

@@ -17,6 +17,11 @@ namespace AdaptivHonen.Tests
             return f.Paarung_Abrichter_Honring_T2(new AbrichterHonradT2.Eingabe { Normalmodul_mn = 2, Normaleingriffswinkel_Alphan = 20, Achskreuzwinkel_SigmaA = 10, ABR_Zaehnezahl_z1 = 41, ABR_Profilverschiebung_x1 = 0.2, ABR_Schraegungswinkel_Beta1 = 15, HR_Zaehnezahl_z2 = -97, HR_Profilverschiebung_x2 = 0.1 });
         }
 
+        private AbrichterHonradT1.Ausgabe T1(double achsabstand)
+        {
+            return f.Paarung_Abrichter_Honring(new AbrichterHonradT1.Eingabe { Normalmodul_mn = 2, Normaleingriffswinkel_Alphan = 20, Achskreuzwinkel_SigmaA = 10, Achsabstand_aw = achsabstand, ABR_Zaehnezahl_z1 = 41, ABR_Profilverschiebung_x1 = 0.2, ABR_Schraegungswinkel_Beta1 = 15, HR_Zaehnezahl_z2 = -97 }, false);
+        }
+
         [Fact]
         public void AbrichterHonring_T1_T1b_T2_Agree()
         {
@@ -24,7 +29,7 @@ namespace AdaptivHonen.Tests
             Assert.Equal(-54.27607, t2.Achsabstand_a, 4);
             Assert.Equal(-4.87480, t2.Schrägungswinkel_beta, 4);
 
-            AbrichterHonradT1.Ausgabe t1 = f.Paarung_Abrichter_Honring(new AbrichterHonradT1.Eingabe { Normalmodul_mn = 2, Normaleingriffswinkel_Alphan = 20, Achskreuzwinkel_SigmaA = 10, Achsabstand_aw = t2.Achsabstand_a, ABR_Zaehnezahl_z1 = 41, ABR_Profilverschiebung_x1 = 0.2, ABR_Schraegungswinkel_Beta1 = 15, HR_Zaehnezahl_z2 = -97 }, false);
+            AbrichterHonradT1.Ausgabe t1 = T1(t2.Achsabstand_a);
             Assert.False(t1.IsInvalid);
             Assert.Equal(0.1, t1.HR_Profilverschiebung_x2, 4);
             Assert.Equal(t2.Schrägungswinkel_beta, t1.HR_Schraegungswinkel_Beta2, 4);
@@ -70,7 +75,7 @@ namespace AdaptivHonen.Tests
         public void RingShiftFromWorkpiece_AndBack_AgreeWithT2()
         {
             AbrichterHonradT2.Ausgabe t2 = T2();
-            double dw1 = f.Paarung_Abrichter_Honring(new AbrichterHonradT1.Eingabe { Normalmodul_mn = 2, Normaleingriffswinkel_Alphan = 20, Achskreuzwinkel_SigmaA = 10, Achsabstand_aw = t2.Achsabstand_a, ABR_Zaehnezahl_z1 = 41, ABR_Profilverschiebung_x1 = 0.2, ABR_Schraegungswinkel_Beta1 = 15, HR_Zaehnezahl_z2 = -97 }, false).ABR_Waelzkreisdurchmesser_dw1;
+            double dw1 = T1(t2.Achsabstand_a).ABR_Waelzkreisdurchmesser_dw1;
             double mdk = Kugelmass41();
             AdaptivHonFunktionen.KorrekturC_AchseVsd korrektur = new AdaptivHonFunktionen.KorrekturC_AchseVsd();
 
