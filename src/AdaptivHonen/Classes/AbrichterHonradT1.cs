@@ -33,11 +33,11 @@ namespace AdaptivHonen.Classes
                 IsInvalid = true;
             }
 
-            public Ausgabe(double hR_Profilverschiebung_x2, double hR_Schraegungswinkel_Beta2, double aBR_Waelzkreisdurchmesser_dw1)
+            public Ausgabe(double HR_Profilverschiebung_x2, double HR_Schraegungswinkel_Beta2, double ABR_Waelzkreisdurchmesser_dw1)
             {
-                HR_Profilverschiebung_x2 = hR_Profilverschiebung_x2;
-                HR_Schraegungswinkel_Beta2 = hR_Schraegungswinkel_Beta2;
-                ABR_Waelzkreisdurchmesser_dw1 = aBR_Waelzkreisdurchmesser_dw1;
+                this.HR_Profilverschiebung_x2 = HR_Profilverschiebung_x2;
+                this.HR_Schraegungswinkel_Beta2 = HR_Schraegungswinkel_Beta2;
+                this.ABR_Waelzkreisdurchmesser_dw1 = ABR_Waelzkreisdurchmesser_dw1;
             }
         }
     }
