@@ -147,8 +147,7 @@ namespace AdaptivHonen {
                         ahs.ausgabedaten.aKalibrierrad.Rundlauf = Math.Round(ahs.ausgabedaten.aKalibrierrad.Rundlauf, 4);
                         OnErgebnis(true, ahs, texte.ErfolgKalibrieren);
                     }
-                }
-                if (ahs.eingabedaten.eAllgemein.Messart == 1) {
+                } else if (ahs.eingabedaten.eAllgemein.Messart == 1) {
                     // Measurement fails when the axis distance is zero or any of the listed values
                     // is NaN. Values outside this list, such as AvgTA, are not checked.
                     if (ahs.ausgabedaten.aWerkstueck.Achsabstand == 0 || double.IsNaN(ahs.ausgabedaten.aKalibrierrad.Kalibriermass) || double.IsNaN(ahs.ausgabedaten.aWerkstueck.Aufmass) || double.IsNaN(ahs.ausgabedaten.aWerkstueck.Kugelmass) || double.IsNaN(ahs.ausgabedaten.aWerkstueck.Nick) || double.IsNaN(ahs.ausgabedaten.aWerkstueck.Rundlauf)) {
@@ -167,8 +166,7 @@ namespace AdaptivHonen {
                         ahs.ausgabedaten.aWerkstueck.Achsabstand_End = Math.Round(ahs.ausgabedaten.aWerkstueck.Achsabstand_End, 4);
                         OnErgebnis(true, ahs, texte.ErfolgPrehoneMessen);
                     }
-                }
-                if (ahs.eingabedaten.eAllgemein.Messart == 2) {
+                } else if (ahs.eingabedaten.eAllgemein.Messart == 2) {
                     if (ahs.ausgabedaten.aWerkstueck.Achsabstand == 0 || double.IsNaN(ahs.ausgabedaten.aKalibrierrad.Kalibriermass) || double.IsNaN(ahs.ausgabedaten.aWerkstueck.Aufmass) || double.IsNaN(ahs.ausgabedaten.aWerkstueck.Kugelmass) || double.IsNaN(ahs.ausgabedaten.aWerkstueck.Nick) || double.IsNaN(ahs.ausgabedaten.aWerkstueck.Rundlauf)) {
                         OnErgebnis(false, ahs, texte.FehlerPosthoneMessen);
                     } else {

@@ -343,6 +343,8 @@ namespace AdaptivHonen
 
                 for (int fi = 0; fi < features.Count; fi++)
                 {
+                    // Type 3 rows hold only the DFQ features, so CSV-only ones get no columns.
+                    if (features[fi].OnlyCsvValue) continue;
 
                     fenstr += ";" + features[fi].K2002;
 

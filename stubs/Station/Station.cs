@@ -183,6 +183,8 @@ namespace Station
             hrs.oHriAvgVal = werte.Average();
             hrs.oHriMaxVal = werte.Max();
             hrs.oHriMinVal = werte.Min();
+            // The received job keeps the status it was sent with; the result gets the library's own rule.
+            hrs.oStatus = new HoningReactiveStruktur { iMaxVal = hrs.iMaxVal, iMinVal = hrs.iMinVal, iSurfaceVal = hrs.iSurfaceVal, iConfig = hrs.iConfig, oHriAvgVal = hrs.oHriAvgVal, oHriMaxVal = hrs.oHriMaxVal, oHriMinVal = hrs.oHriMinVal, oHriSurfaceVal = hrs.oHriSurfaceVal }.oStatus;
             Senden(stream, v2 != null ? HoningReactiveStrukturFunktionen.serialisierenV2(v2) : HoningReactiveStrukturFunktionen.serialisieren(hrs));
         }
     }

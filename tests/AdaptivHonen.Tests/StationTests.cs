@@ -120,6 +120,21 @@ namespace AdaptivHonen.Tests
         }
 
         [Fact]
+        public void Kalibrierung_OneErgebnisWhenHandlerSendsNextJob()
+        {
+            BlockingCollection<Tuple<bool, IAdaptivHonStruktur, string>> ergebnisse = new BlockingCollection<Tuple<bool, IAdaptivHonStruktur, string>>();
+            AdaptivHonClient client = Client(ergebnisse);
+            client.Ergebnis += (success, ahs, addedinfo) => client.AHS = Probe.Auftrag(1);
+            client.Connect();
+
+            Assert.True(Messen(client, ergebnisse, Probe.Auftrag(0)).Item1);
+            // The next job's receipt arrives after any Ergebnis that the same reply raised.
+            Warte("AHSEMPFANGEN");
+            Assert.Empty(ergebnisse);
+            client.Trennen();
+        }
+
+        [Fact]
         public void Fehlercodes_MappedToTexts()
         {
             AdaptivHonClient client = Client();

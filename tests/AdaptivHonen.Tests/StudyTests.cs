@@ -72,16 +72,16 @@ namespace AdaptivHonen.Tests
         }
 
         [Fact]
-        public void Type3_PartsAndTrials()
+        public void Type3_PartsAndTrials_NoCsvOnlyColumns()
         {
-            List<Study.Features> merkmale = new List<Study.Features> { Merkmal(3, 1, "BS"), Merkmal(3, 2, "RO") };
+            List<Study.Features> merkmale = new List<Study.Features> { Merkmal(3, 1, "BS"), Merkmal(3, 3, "N", true), Merkmal(3, 2, "RO") };
             study.NewStudy = new Study.Setup(3, Study.eVariety.Rollchecker, 2, 2, merkmale, "M1", "W1", true);
 
             // Part by part within each trial: parts 1, 2 of trial 1, then of trial 2.
-            study.NextMeasurement(1.1, 0.11);
-            study.NextMeasurement(2.1, 0.21);
-            study.NextMeasurement(1.2, 0.12);
-            Assert.Equal(4, study.NextMeasurement(2.2, 0.22));
+            study.NextMeasurement(1.1, 9, 0.11);
+            study.NextMeasurement(2.1, 9, 0.21);
+            study.NextMeasurement(1.2, 9, 0.12);
+            Assert.Equal(4, study.NextMeasurement(2.2, 9, 0.22));
 
             Assert.Equal(4, ereignisse.Last().MaxCounter);
             Assert.Contains("_C2_", study.LastFilename);
