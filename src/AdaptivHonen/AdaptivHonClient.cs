@@ -57,7 +57,7 @@ namespace AdaptivHonen {
         #endregion
 
         /// <summary>
-        /// Starts signalled, so the first wait in Messwert does not block.
+        /// Reset by Messwert and set by the station's next reply.
         /// </summary>
         private ManualResetEvent blockMesswert = new ManualResetEvent(true);
 
@@ -94,6 +94,8 @@ namespace AdaptivHonen {
         }
 
         private void asynclient_NeueDaten(string text) {
+            // Any reply from the station releases a caller waiting in Messwert.
+            blockMesswert.Set();
 
             // Every reply that starts with "Fehler" is handled here. Only the prefix of each
             // specific error is checked, and for most errors the text after the prefix is dropped.
@@ -259,12 +261,11 @@ namespace AdaptivHonen {
         }
 
         /// <summary>
-        /// Sends a single-value request and then blocks the caller for at most 2000 ms on
-        /// blockMesswert.
+        /// Sends a single-value request and then blocks the caller until the station replies, for
+        /// at most 2000 ms.
         /// </summary>
         public void Messwert() {
             blockMesswert.Reset();
-            blockMesswert.Set();
             if (asynclient.Connected == false) {
                 OnStatus(texte.ClientNichtVerbunden);
                 return;
@@ -582,12 +583,11 @@ namespace AdaptivHonen {
             string[] csv_lines = System.IO.File.ReadAllLines(Speicherpfad + csv_dateiname);
 
             // A header that differs, for example after the column selection changed, causes the
-            // old file to be moved to .bak and a fresh file with the new header to be started. A
-            // .bak that already exists makes the move fail silently, and the old file is then
-            // overwritten.
+            // old file to be moved to .bak, replacing an older .bak, and a fresh file with the new
+            // header to be started.
             if (csv_lines[0] != csv_head_top) {
                 try {
-                    System.IO.File.Move(Speicherpfad + csv_dateiname, Speicherpfad + csv_dateiname + ".bak");
+                    System.IO.File.Move(Speicherpfad + csv_dateiname, Speicherpfad + csv_dateiname + ".bak", true);
                 } catch { }
                 using (System.IO.StreamWriter csv = System.IO.File.CreateText(Speicherpfad + csv_dateiname)) {
                     csv.WriteLine(csv_head_top);

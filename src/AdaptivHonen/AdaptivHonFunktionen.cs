@@ -649,7 +649,7 @@ namespace AdaptivHonen
 		/// Solves the ring's working transverse angle and helix so that the crossing angle (F1) and
 		/// the centre distance (F2) both match the dresser set-up. It then takes the ring's profile
 		/// shift from the tooth thickness balance. The Jacobian uses forward differences with step
-		/// 0.1. This loop stops as soon as either step is below 1e-6. After 50000 steps it returns
+		/// 0.1. This loop stops once both steps are below 1e-6. After 50000 steps it returns
 		/// a default-constructed Ausgabe.
 		/// </summary>
 		public AbrichterHonradT1.Ausgabe Paarung_Abrichter_Honring(AbrichterHonradT1.Eingabe eingaben, bool fixestartwerte)
@@ -691,7 +691,7 @@ namespace AdaptivHonen
 			}
 
 			int zähler = 0;
-			while (Math.Abs(dAlpha_wt2) > 0.000001 && Math.Abs(dBeta2) > 0.000001)
+			while (Math.Abs(dAlpha_wt2) > 0.000001 || Math.Abs(dBeta2) > 0.000001)
 			{
 				double f1 = F1(alphatt2_temp, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA);
 				double f2 = F2(alphatt2_temp, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphattemp1, achsabstand_aw);
@@ -1114,7 +1114,7 @@ namespace AdaptivHonen
 				double ableitungSin = RAD3_Zaehnezahl_z * db2 * Math.Sin(fkt.rad(Alpha_wtA)) / (RAD2_Zaehnezahl_z * RAD3_Grundkreisdurchmesser_db);
 				// The derivative of inv α is tan²α. The ring angle goes through the arcsine, which
 				// adds the cos/√(1 − sin²) factor.
-				double ableitung = RAD1_Zaehnezahl_z * Math.Pow(Math.Tan(fkt.rad(Alpha_wtA)), 2) + RAD2_Zaehnezahl_z * ((1 + Math.Pow(Math.Tan(fkt.rad(Alpha_wt2)), 2)) * ableitungCos / Math.Sqrt(1 - Math.Pow(ableitungSin, 2)) - ableitungCos / Math.Sqrt(1 - Math.Pow(ableitungSin, 2)));
+				double ableitung = RAD3_Zaehnezahl_z * Math.Pow(Math.Tan(fkt.rad(Alpha_wtA)), 2) + RAD2_Zaehnezahl_z * ((1 + Math.Pow(Math.Tan(fkt.rad(Alpha_wt2)), 2)) * ableitungCos / Math.Sqrt(1 - Math.Pow(ableitungSin, 2)) - ableitungCos / Math.Sqrt(1 - Math.Pow(ableitungSin, 2)));
 
 				double Alpha_neu = Alpha_wtA - funktion / ableitung;
 				dAlphaA = Alpha_neu - Alpha_wtA;
@@ -1768,7 +1768,7 @@ namespace AdaptivHonen
 					Messkurve.RemoveRange(i, 1);
 					marken.Add(i);
 				}
-				if (Messkurve[i].i == 897654321)
+				if (i < Messkurve.Count && Messkurve[i].i == 897654321)
 				{
 					Messkurve.RemoveRange(i, 1);
 					marken.Add(i);
@@ -2660,7 +2660,7 @@ namespace AdaptivHonen
 					fes.Add(Messkurve[Messkurve.Count - messkurvenlänge / 2 + i]);
 				if (i >= messkurvenlänge / 2 && i < Messkurve.Count + messkurvenlänge / 2)
 					fes.Add(Messkurve[i - messkurvenlänge / 2]);
-				if (i > Messkurve.Count + messkurvenlänge / 2)
+				if (i >= Messkurve.Count + messkurvenlänge / 2)
 					fes.Add(Messkurve[i - Messkurve.Count - messkurvenlänge / 2]);
 			}
 			List<gimbal_head_point> mss1 = new List<gimbal_head_point>();
@@ -2693,7 +2693,7 @@ namespace AdaptivHonen
 					fes.Add(mssNew2[mssNew2.Count - messkurvenlänge / 2 + i]);
 				if (i >= messkurvenlänge / 2 && i < mssNew2.Count + messkurvenlänge / 2)
 					fes.Add(mssNew2[i - messkurvenlänge / 2]);
-				if (i > mssNew2.Count + messkurvenlänge / 2)
+				if (i >= mssNew2.Count + messkurvenlänge / 2)
 					fes.Add(mssNew2[i - mssNew2.Count - messkurvenlänge / 2]);
 			}
 			mss1 = new List<gimbal_head_point>();

@@ -7,15 +7,16 @@ namespace AdaptivHonen
     public static partial class DateiFunktionen
     {
         /// <summary>
-        /// FileMode.Create truncates an existing file. If Serialize throws, the stream is not
-        /// closed, and the file is left partial and open.
+        /// FileMode.Create truncates an existing file. If Serialize throws, the file is left
+        /// partial, but closed.
         /// </summary>
         public static void EinstSpeichern(string filename, Einstellungen einstellungen)
         {
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(Einstellungen));
-            FileStream fileStream = new FileStream(filename, FileMode.Create);
-            xmlSerializer.Serialize(fileStream, einstellungen);
-            fileStream.Close();
+            using (FileStream fileStream = new FileStream(filename, FileMode.Create))
+            {
+                xmlSerializer.Serialize(fileStream, einstellungen);
+            }
         }
 
         /// <summary>
@@ -29,11 +30,10 @@ namespace AdaptivHonen
             {
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(Einstellungen));
 
-                StreamReader reader = new StreamReader(filename);
-                Einstellungen einst = (Einstellungen)xmlSerializer.Deserialize(reader);
-                reader.Close();
-
-                return einst;
+                using (StreamReader reader = new StreamReader(filename))
+                {
+                    return (Einstellungen)xmlSerializer.Deserialize(reader);
+                }
             }
             else
             {

@@ -283,10 +283,10 @@ namespace AdaptivHonen
             stb.AppendLine("      RestartOnClose:  " + this.RestartOnClose.ToString());
             stb.AppendLine("      Block1mmJumpsCnt:" + this.Block1mmJumpsCount.ToString());
             stb.AppendLine("      RunoutUseSineReg:" + this.RunoutUseSineRegression.ToString());
-            // RawDataPath can be null if a file sets it empty or removes it through JSON, and
-            // ToString on it would then throw.
+            // RawDataPath can be null if a file sets it empty or removes it through JSON, so it is
+            // appended as it is.
             stb.AppendLine("      WriteRawData:    " + WriteRawData.ToString());
-            stb.AppendLine("      RawDataPath:     " + RawDataPath.ToString());
+            stb.AppendLine("      RawDataPath:     " + RawDataPath);
             stb.AppendLine("      RawDataKeepCount:" + RawDataKeepCount.ToString());
             stb.AppendLine("      AutoFreigabeMaxS:" + AutoApprovalMaxSlope.ToString());
             stb.AppendLine("      AutoFreigabeTime:" + AutoApprovalTimeoutSec.ToString());

@@ -3,6 +3,7 @@ namespace AdaptivHonen
     using AsyncSock;
     using System;
     using System.Collections;
+    using System.Globalization;
     using System.IO;
     using System.Reflection;
     using System.Runtime.Serialization.Json;
@@ -135,9 +136,8 @@ namespace AdaptivHonen
             }
             else if (text.StartsWith("HRI="))
             {
-                // Parsed with the current culture, so a value like "12.5" can throw or misread
-                // where the decimal separator is a comma; a bad value throws out of the handler.
-                double hrival = double.Parse(text.Substring(4));
+                // The station sends a dot decimal, so the value is parsed culture-independently.
+                double hrival = double.Parse(text.Substring(4), CultureInfo.InvariantCulture);
                 // Plain HRI messages carry no maximum, so 10000.0 is passed as the scale.
                 this.OnHRIUpdate(hrival, 10000.0);
             }
@@ -173,10 +173,8 @@ namespace AdaptivHonen
                     else
                     {
                         this.hrs = HoningReactiveStrukturFunktionen.deserialisieren(text);
-                        if (this.hrs2 == null)
-                        {
-                            this.hrs2 = new HoningReactiveStrukturV2();
-                        }
+                        // A fresh wrapper each time, so a V2 result already delivered stays as it was.
+                        this.hrs2 = new HoningReactiveStrukturV2();
                         this.hrs2.Bezeichnung = "V1Struktur";
                         // Status 1 makes Data and oStatus read DataRight; both sides point to the
                         // same V1 object, so a change through either side shows on both.
@@ -188,8 +186,7 @@ namespace AdaptivHonen
                 catch (Exception exception)
                 {
                     this.OnStatus(exception.ToString());
-                    // Cleared so no result event fires for a failed parse; later V1 messages then
-                    // build a fresh V2 wrapper.
+                    // Cleared so no result event fires for a failed parse.
                     this.hrs2 = null;
                 }
                 if (this.hrs2 != null)

@@ -116,9 +116,9 @@ namespace AdaptivHonen
             // an index error when the study completes.
             moarray.Add(meas);
 
-            Status = eStatus.Started;
-
             counter++;
+
+            Status = eStatus.Started;
 
             int ret = counter;
 
@@ -284,6 +284,8 @@ namespace AdaptivHonen
             catch (Exception ex)
             {
                 Trace.WriteLine("Studies.cs: WriteResult() " + ex.Message, "AdaptivHonServer");
+                // NextMeasurement reports the failure as -21; the study is not Finished.
+                throw;
             }
 
             Status = eStatus.Finished;

@@ -47,7 +47,8 @@ namespace AdaptivHonen.Tests
         [Fact]
         public void Vorhonen_GoodPart()
         {
-            IAWerkstueck w = Auswerten(Kalibriert(), 1, Probe.Kurve(3, 0.56095, 0.030)).ausgabedaten.aWerkstueck;
+            AdaptivHonFunktionen f = Kalibriert();
+            IAWerkstueck w = Auswerten(f, 1, Probe.Kurve(3, 0.56095, 0.030)).ausgabedaten.aWerkstueck;
 
             Assert.Equal(106.815, w.Achsabstand, 2);
             Assert.Equal(90.688, w.Kugelmass, 2);
@@ -61,6 +62,13 @@ namespace AdaptivHonen.Tests
             Assert.InRange(w.Rundheit, 0, 0.002);
             Assert.Equal(10, w.Statusmeldung);
             Assert.DoesNotContain(fehler, text => !text.StartsWith("i "));
+
+            // A recording that ends on a revolution mark.
+            List<gimbal_head_point> kurve = Probe.Kurve(3, 0.56095, 0.030);
+            kurve.RemoveRange(kurve.Count - 50, 50);
+            IAWerkstueck ende = Auswerten(f, 1, kurve).ausgabedaten.aWerkstueck;
+            Assert.Equal(w.Kugelmass, ende.Kugelmass, 3);
+            Assert.Equal(10, ende.Statusmeldung);
         }
 
         [Fact]

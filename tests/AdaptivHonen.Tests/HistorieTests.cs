@@ -65,6 +65,7 @@ namespace AdaptivHonen.Tests
             // A long old history under the old header.
             Directory.CreateDirectory(client.Speicherpfad);
             File.WriteAllLines(csv, new[] { "alter Kopf" }.Concat(Enumerable.Range(1, 5001).Select(i => "alt" + i)));
+            File.WriteAllText(csv + ".bak", "noch älter");
             string texte = Path.Combine(ordner, "texte.xml");
             client.LadeTexte(texte);
             File.WriteAllText(texte + "header.xml", File.ReadAllText(texte + "header.xml").Replace("<def_statusFP>true</def_statusFP>", "<def_statusFP>false</def_statusFP>"));

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -156,6 +157,12 @@ namespace AdaptivHonen.Tests
         [Fact]
         public void HoningReactiveIndexClient_HriValuesAndStructures()
         {
+            // The station's dot decimals on a machine whose decimal separator is a comma; the
+            // culture flows to the receive thread and ends with this test.
+            CultureInfo komma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            komma.NumberFormat.NumberDecimalSeparator = ",";
+            komma.NumberFormat.NumberGroupSeparator = ".";
+            CultureInfo.CurrentCulture = komma;
             HoningReactiveIndexClient client = new HoningReactiveIndexClient { PORT = port };
             BlockingCollection<MesswertEventArgs> werte = new BlockingCollection<MesswertEventArgs>();
             BlockingCollection<ErgebnisEventArgs> ergebnisse = new BlockingCollection<ErgebnisEventArgs>();

@@ -93,6 +93,18 @@ namespace AdaptivHonen.Tests
         }
 
         [Fact]
+        public void Type1_WriteFailure_ReturnsMinus21()
+        {
+            study.NewStudy = new Study.Setup(1, Study.eVariety.Rollchecker, 1, 7, new List<Study.Features> { Merkmal(1, 1, "BS") }, "M1", "W1", false);
+            // A folder under the result file's name (this minute or the next) makes the write fail.
+            foreach (DateTime zeit in new[] { DateTime.Now, DateTime.Now.AddMinutes(1) })
+                Directory.CreateDirectory(@"D:\Buyer_DATA\EMS\Type_1\Studie1_Rollchecker_C1_" + zeit.ToString("yyyyMMddHHmm") + ".dfq");
+
+            Assert.Equal(-21, study.NextMeasurement(90.51));
+            Assert.DoesNotContain(ereignisse, e => e.Status == Study.eStatus.Finished);
+        }
+
+        [Fact]
         public void NoStudyOrUnsupportedType()
         {
             Assert.Equal(-1, study.NextMeasurement(1.0, 2.0, 3.0));
