@@ -94,8 +94,6 @@ namespace AdaptivHonen {
         }
 
         private void asynclient_NeueDaten(string text) {
-            // Any reply from the station releases a caller waiting in Messwert.
-            blockMesswert.Set();
 
             // Every reply that starts with "Fehler" is handled here. Only the prefix of each
             // specific error is checked, and for most errors the text after the prefix is dropped.
@@ -191,6 +189,8 @@ namespace AdaptivHonen {
                 // GetTextFromStatus can turn it into display text.
                 OnStatus(text);
             }
+            // A handled reply releases a caller waiting in Messwert.
+            blockMesswert.Set();
         }
         #endregion
 
