@@ -354,8 +354,7 @@ namespace AdaptivHonen {
             var tab = Convert.ToString(Convert.ToChar(0x0F));
 
             if (type == 1) {
-                string head_top7_type1 = "";
-                head_top7_type1 = "K0100 2\r\n";
+                string head_top7_type1 = "K0100 2\r\n";
                 head_top7_type1 += "K1001 1234567890\r\n";
                 head_top7_type1 += "K1002 Dorlario Inner Honing Type 1\r\n";
                 head_top7_type1 += "K2001 1" + tab + "2\r\n";
@@ -381,8 +380,7 @@ namespace AdaptivHonen {
             //Typ 3
 
             if (type == 3) {
-                string head_top7_type3 = "";
-                head_top7_type3 = "K0100 10\r\n";
+                string head_top7_type3 = "K0100 10\r\n";
                 head_top7_type3 += "K1001 1234567890\r\n";
                 head_top7_type3 += "K1002 Dorlario Inner Honing Type 3\r\n";
                 head_top7_type3 += "K2001 1" + tab + "2" + tab + "3" + tab + "4" + tab + "5" + tab + "6" + tab + "7" + tab + "8" + tab + "9" + tab + "10\r\n";
@@ -508,9 +506,8 @@ namespace AdaptivHonen {
             if (dfqheadbottom.EndsWith(str)) { dfqheadbottom = dfqheadbottom.Remove(dfqheadbottom.Length - 1); }
             #endregion
 
-            string stuff_dfq_v7 = "";
             // The first DFQ line carries the number of enabled columns.
-            stuff_dfq_v7 = "K0100 " + vars.ToString() + "\r\n";
+            string stuff_dfq_v7 = "K0100 " + vars.ToString() + "\r\n";
             stuff_dfq_v7 += "K1001 1234567890\r\n";
             stuff_dfq_v7 += "K1002 " + ahs_pre.eingabedaten.eAllgemein.Bezeichnung + "\r\n";
             stuff_dfq_v7 += "K2001 " + dfqheadtop + "\r\n";

@@ -2679,8 +2679,7 @@ namespace AdaptivHonen
 				mssNew1.Add(new gimbal_head_point() { x = Messkurve[i].x - mss1[i].x, i = i });
 			#endregion
 
-			List<gimbal_head_point> mssNew2 = new List<gimbal_head_point>();
-			mssNew2 = fkt_Messkurve_ToothAction_NICK(WKS, mssNew1);
+			List<gimbal_head_point> mssNew2 = fkt_Messkurve_ToothAction_NICK(WKS, mssNew1);
 
 			for (int i = 0; i < mssNew2.Count; i++)
 				mssNew2[i].x += mss1[i].x;
@@ -2870,10 +2869,8 @@ namespace AdaptivHonen
 			double rundheitswerte_maximalwert = -99999999.0;
 			double rundheitswerte_minimalwert = 99999999.0;
 
-			double wert = 0;
-			foreach (double fespolo in rundheitswerte_no_nth_harmonic)
+			foreach (double wert in rundheitswerte_no_nth_harmonic)
 			{
-				wert = fespolo;
 				rundheitswerte_maximalwert = Math.Max(wert, rundheitswerte_maximalwert);
 				rundheitswerte_minimalwert = Math.Min(wert, rundheitswerte_minimalwert);
 			}

@@ -26,7 +26,7 @@ namespace AdaptivHonen
         /// </summary>
         IEingabedaten IAdaptivHonStruktur.eingabedaten
         {
-            get => (IEingabedaten)this.eingabedaten;
+            get => this.eingabedaten;
             // The setter casts to the concrete class, so assigning any other IEingabedaten
             // implementation throws InvalidCastException. The stored object must be this nested
             // type to be serializable.
@@ -35,7 +35,7 @@ namespace AdaptivHonen
 
         IAusgabedaten IAdaptivHonStruktur.ausgabedaten
         {
-            get => (IAusgabedaten)this.ausgabedaten;
+            get => this.ausgabedaten;
             // Same rule as above: only AdaptivHonStruktur.Ausgabedaten is accepted here; other
             // implementations fail the cast.
             set => this.ausgabedaten = (AdaptivHonStruktur.Ausgabedaten)value;
@@ -57,7 +57,7 @@ namespace AdaptivHonen
 
             IEAllgemein IEingabedaten.eAllgemein
             {
-                get => (IEAllgemein)this.eAllgemein;
+                get => this.eAllgemein;
                 // The setters in this class cast to the nested concrete types; passing a different
                 // implementation of the interface throws InvalidCastException.
                 set => this.eAllgemein = (AdaptivHonStruktur.Eingabedaten.EAllgemein)value;
@@ -65,31 +65,31 @@ namespace AdaptivHonen
 
             IEKalibrierrad IEingabedaten.eKalibrierrad
             {
-                get => (IEKalibrierrad)this.eKalibrierrad;
+                get => this.eKalibrierrad;
                 set => this.eKalibrierrad = (AdaptivHonStruktur.Eingabedaten.EKalibrierrad)value;
             }
 
             IEWerkstueck IEingabedaten.eWerkstueck
             {
-                get => (IEWerkstueck)this.eWerkstueck;
+                get => this.eWerkstueck;
                 set => this.eWerkstueck = (AdaptivHonStruktur.Eingabedaten.EWerkstueck)value;
             }
 
             IEPruefrad IEingabedaten.ePruefrad
             {
-                get => (IEPruefrad)this.ePruefrad;
+                get => this.ePruefrad;
                 set => this.ePruefrad = (AdaptivHonStruktur.Eingabedaten.EPruefrad)value;
             }
 
             IEWerkzeug IEingabedaten.eWerkzeug
             {
-                get => (IEWerkzeug)this.eWerkzeug;
+                get => this.eWerkzeug;
                 set => this.eWerkzeug = (AdaptivHonStruktur.Eingabedaten.EWerkzeug)value;
             }
 
             IEAbrichtrad IEingabedaten.eAbrichtrad
             {
-                get => (IEAbrichtrad)this.eAbrichtrad;
+                get => this.eAbrichtrad;
                 set => this.eAbrichtrad = (AdaptivHonStruktur.Eingabedaten.EAbrichtrad)value;
             }
 
@@ -264,7 +264,7 @@ namespace AdaptivHonen
 
                 IEToleranz IEWerkstueck.eToleranzen_RT
                 {
-                    get => (IEToleranz)this.eToleranzen_RT;
+                    get => this.eToleranzen_RT;
                     // Only the nested EToleranzen type is accepted; any other IEToleranz
                     // implementation fails the cast.
                     set => this.eToleranzen_RT = (AdaptivHonStruktur.Eingabedaten.EWerkstueck.EToleranzen)value;
@@ -272,7 +272,7 @@ namespace AdaptivHonen
 
                 IEToleranz IEWerkstueck.eToleranzen_FT
                 {
-                    get => (IEToleranz)this.eToleranzen_FT;
+                    get => this.eToleranzen_FT;
                     set => this.eToleranzen_FT = (AdaptivHonStruktur.Eingabedaten.EWerkstueck.EToleranzen)value;
                 }
 
@@ -465,19 +465,19 @@ namespace AdaptivHonen
 
             IAKalibrierrad IAusgabedaten.aKalibrierrad
             {
-                get => (IAKalibrierrad)this.aKalibrierrad;
+                get => this.aKalibrierrad;
                 set => this.aKalibrierrad = (AdaptivHonStruktur.Ausgabedaten.AKalibrierrad)value;
             }
 
             IAWerkstueck IAusgabedaten.aWerkstueck
             {
-                get => (IAWerkstueck)this.aWerkstueck;
+                get => this.aWerkstueck;
                 set => this.aWerkstueck = (AdaptivHonStruktur.Ausgabedaten.AWerkstueck)value;
             }
 
             IAWerkzeug IAusgabedaten.aWerkzeug
             {
-                get => (IAWerkzeug)this.aWerkzeug;
+                get => this.aWerkzeug;
                 set => this.aWerkzeug = (AdaptivHonStruktur.Ausgabedaten.AWerkzeug)value;
             }
 

@@ -38,7 +38,7 @@ namespace AdaptivHonen
             else
             {
                 Einstellungen einst = new Einstellungen();
-                AdaptivHonen.DateiFunktionen.EinstSpeichern(filename, einst);
+                EinstSpeichern(filename, einst);
                 return einst;
             }
         }
@@ -56,15 +56,9 @@ namespace AdaptivHonen
 
             return stringWriter.ToString();
         }
-        /// <summary>
-        /// The new Einstellungen created here is never returned; the result comes only from
-        /// Deserialize.
-        /// </summary>
         public static Einstellungen einst_deserialisieren(string einstxml)
         {
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(Einstellungen));
-            Einstellungen einst = new Einstellungen();
-
             StringReader reader = new StringReader(einstxml);
             return (Einstellungen)xmlSerializer.Deserialize(reader);
         }

@@ -147,9 +147,8 @@ namespace AdaptivHonen
                 {
                     // Everything from the first "{" is read as JSON; if there is no "{" Substring
                     // throws and the catch drops the message silently.
-                    MesswertEventArgs args = new MesswertEventArgs(0.0, 0.0);
                     MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(text.Substring(text.IndexOf("{"))));
-                    args = this.messwertEventArgsSerializer.ReadObject(stream) as MesswertEventArgs;
+                    MesswertEventArgs args = this.messwertEventArgsSerializer.ReadObject(stream) as MesswertEventArgs;
                     stream.Close();
                     if (args != null)
                     {
@@ -249,8 +248,7 @@ namespace AdaptivHonen
         /// </summary>
         public string GetTextFromStatus(string status)
         {
-            string str = status;
-            switch (str)
+            switch (status)
             {
                 case "VERBUNDEN":
                     return this.texte.StatusVerbunden;
@@ -440,8 +438,6 @@ namespace AdaptivHonen
         public static HoningReactiveStruktur deserialisieren(string hrsxml)
         {
             XmlSerializer serializer = new XmlSerializer(typeof(HoningReactiveStruktur));
-            // Constructs an object that is discarded; the result comes only from Deserialize.
-            new HoningReactiveStruktur();
             StringReader reader = new StringReader(hrsxml);
             return (HoningReactiveStruktur)serializer.Deserialize(reader);
         }
@@ -449,7 +445,6 @@ namespace AdaptivHonen
         public static HoningReactiveStrukturV2 deserialisierenV2(string hrsxml)
         {
             XmlSerializer serializer = new XmlSerializer(typeof(HoningReactiveStrukturV2));
-            new HoningReactiveStrukturV2();
             StringReader reader = new StringReader(hrsxml);
             return (HoningReactiveStrukturV2)serializer.Deserialize(reader);
         }
@@ -457,7 +452,7 @@ namespace AdaptivHonen
         {
             XmlSerializer serializer = new XmlSerializer(typeof(HoningReactiveStruktur));
             StringWriter writer = new StringWriter(new System.Text.StringBuilder());
-            serializer.Serialize((TextWriter)writer, (object)hrs);
+            serializer.Serialize(writer, hrs);
             return writer.ToString();
         }
 
@@ -465,7 +460,7 @@ namespace AdaptivHonen
         {
             XmlSerializer serializer = new XmlSerializer(typeof(HoningReactiveStrukturV2));
             StringWriter writer = new StringWriter(new System.Text.StringBuilder());
-            serializer.Serialize((TextWriter)writer, (object)hrs);
+            serializer.Serialize(writer, hrs);
             return writer.ToString();
         }
     }

@@ -126,15 +126,11 @@ namespace AdaptivHonen
         /// </summary>
         public static string serialisieren(Texte _texte)
         {
-            string ret = "";
-
             XmlSerializer xml = new XmlSerializer(typeof(Texte));
             StringWriter str = new StringWriter(new StringBuilder());
             xml.Serialize(str, _texte);
 
-            ret = str.ToString();
-
-            return ret;
+            return str.ToString();
         }
 
         /// <summary>
@@ -143,27 +139,19 @@ namespace AdaptivHonen
         /// </summary>
         public static Texte deserialisieren(string textexml)
         {
-            Texte ret = new Texte();
-
             XmlSerializer xml = new XmlSerializer(typeof(Texte));
             StringReader str = new StringReader(textexml);
 
-            ret = (Texte)xml.Deserialize(str);
-
-            return ret;
+            return (Texte)xml.Deserialize(str);
         }
 
         public static string serialisieren_header(Texte.CSVHeader _texte)
         {
-            string ret = "";
-
             XmlSerializer xml = new XmlSerializer(typeof(Texte.CSVHeader));
             StringWriter str = new StringWriter(new StringBuilder());
             xml.Serialize(str, _texte);
 
-            ret = str.ToString();
-
-            return ret;
+            return str.ToString();
         }
 
         /// <summary>
@@ -171,14 +159,10 @@ namespace AdaptivHonen
         /// </summary>
         public static Texte.CSVHeader deserialisieren_header(string textexml)
         {
-            Texte.CSVHeader ret = new Texte.CSVHeader();
-
             XmlSerializer xml = new XmlSerializer(typeof(Texte.CSVHeader));
             StringReader str = new StringReader(textexml);
 
-            ret = (Texte.CSVHeader)xml.Deserialize(str);
-
-            return ret;
+            return (Texte.CSVHeader)xml.Deserialize(str);
         }
     }
 }
