@@ -507,11 +507,11 @@ namespace AdaptivHonen {
             #endregion
 
             // The first DFQ line carries the number of enabled columns.
-            string stuff_dfq_v7 = "K0100 " + vars.ToString() + "\r\n";
-            stuff_dfq_v7 += "K1001 1234567890\r\n";
-            stuff_dfq_v7 += "K1002 " + ahs_pre.eingabedaten.eAllgemein.Bezeichnung + "\r\n";
-            stuff_dfq_v7 += "K2001 " + dfqheadtop + "\r\n";
-            stuff_dfq_v7 += "K2002 " + dfqheadbottom;
+            string dfq_header = "K0100 " + vars.ToString() + "\r\n";
+            dfq_header += "K1001 1234567890\r\n";
+            dfq_header += "K1002 " + ahs_pre.eingabedaten.eAllgemein.Bezeichnung + "\r\n";
+            dfq_header += "K2001 " + dfqheadtop + "\r\n";
+            dfq_header += "K2002 " + dfqheadbottom;
 
             // The CSV header is the DFQ label line with semicolons in place of character 15. The
             // comparison at the first CSV line depends on this exact text.
@@ -522,36 +522,36 @@ namespace AdaptivHonen {
             // An en-US culture keeps a dot as decimal separator, so a decimal comma cannot be
             // confused with field separators in any locale.
             System.Globalization.CultureInfo customCulture = new System.Globalization.CultureInfo("en-US");
-            string csv_rp = "";
             string dfq_rp = "";
+            string csv_rp = "";
 
             // Lengths are padded to "000.000". For example, 12.3456 becomes "012.346".
-            if (texte.csvheader.def_ballsizeRP) { csv_rp = csv_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Kugelmass, 3).ToString("000.000", customCulture) + str; }
-            if (texte.csvheader.def_axisdisttouchRP) { csv_rp = csv_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Achsabstand_Beruehr, 3).ToString("000.000", customCulture) + str; }
-            if (texte.csvheader.def_axisdistendRP) { csv_rp = csv_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Achsabstand_End, 3).ToString("000.000", customCulture) + str; }
-            if (texte.csvheader.def_ballsizefinRP) { csv_rp = csv_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Fertigkugelmass, 3).ToString("000.000", customCulture) + str; }
+            if (texte.csvheader.def_ballsizeRP) { dfq_rp = dfq_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Kugelmass, 3).ToString("000.000", customCulture) + str; }
+            if (texte.csvheader.def_axisdisttouchRP) { dfq_rp = dfq_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Achsabstand_Beruehr, 3).ToString("000.000", customCulture) + str; }
+            if (texte.csvheader.def_axisdistendRP) { dfq_rp = dfq_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Achsabstand_End, 3).ToString("000.000", customCulture) + str; }
+            if (texte.csvheader.def_ballsizefinRP) { dfq_rp = dfq_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Fertigkugelmass, 3).ToString("000.000", customCulture) + str; }
             // Deviation values are rounded to 4 places first and then formatted to 3. For example,
             // 0.01249 becomes 0.0125 and then "0.013".
-            if (texte.csvheader.def_toothactionRP) { csv_rp = csv_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.AvgTA, 4).ToString("0.000", customCulture) + str; }
-            if (texte.csvheader.def_nickRP) { csv_rp = csv_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Nick, 4).ToString("0.000", customCulture) + str; }
-            if (texte.csvheader.def_runoutRP) { csv_rp = csv_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Rundlauf, 4).ToString("0.000", customCulture) + str; }
-            if (texte.csvheader.def_roundnessRP) { csv_rp = csv_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Rundheit, 4).ToString("0.000", customCulture) + str; }
-            if (texte.csvheader.def_excentricityRP) { csv_rp = csv_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Exzentrizitaet, 4).ToString("0.000", customCulture) + str; }
-            if (texte.csvheader.def_statusRP) { csv_rp = csv_rp + AdaptivHonStrukturFunktionen.GetStatusString(ahs_pre.ausgabedaten.aWerkstueck.Statusmeldung) + str; }
-            if (texte.csvheader.def_ballsizeFP) { csv_rp = csv_rp + Math.Round(ahs_post.ausgabedaten.aWerkstueck.Kugelmass, 3).ToString("000.000", customCulture) + str; }
-            if (texte.csvheader.def_toothactionFP) { csv_rp = csv_rp + Math.Round(ahs_post.ausgabedaten.aWerkstueck.AvgTA, 3).ToString("0.000", customCulture) + str; }
-            if (texte.csvheader.def_nickFP) { csv_rp = csv_rp + Math.Round(ahs_post.ausgabedaten.aWerkstueck.Nick, 3).ToString("0.000", customCulture) + str; }
-            if (texte.csvheader.def_runoutFP) { csv_rp = csv_rp + Math.Round(ahs_post.ausgabedaten.aWerkstueck.Rundlauf, 4).ToString("0.000", customCulture) + str; }
-            if (texte.csvheader.def_roundnessFP) { csv_rp = csv_rp + Math.Round(ahs_post.ausgabedaten.aWerkstueck.Rundheit, 4).ToString("0.000", customCulture) + str; }
-            if (texte.csvheader.def_excentricityFP) { csv_rp = csv_rp + Math.Round(ahs_post.ausgabedaten.aWerkstueck.Exzentrizitaet, 4).ToString("0.000", customCulture) + str; }
-            if (texte.csvheader.def_statusFP) { csv_rp = csv_rp + AdaptivHonStrukturFunktionen.GetStatusString(ahs_post.ausgabedaten.aWerkstueck.Statusmeldung) + str; }
+            if (texte.csvheader.def_toothactionRP) { dfq_rp = dfq_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.AvgTA, 4).ToString("0.000", customCulture) + str; }
+            if (texte.csvheader.def_nickRP) { dfq_rp = dfq_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Nick, 4).ToString("0.000", customCulture) + str; }
+            if (texte.csvheader.def_runoutRP) { dfq_rp = dfq_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Rundlauf, 4).ToString("0.000", customCulture) + str; }
+            if (texte.csvheader.def_roundnessRP) { dfq_rp = dfq_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Rundheit, 4).ToString("0.000", customCulture) + str; }
+            if (texte.csvheader.def_excentricityRP) { dfq_rp = dfq_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Exzentrizitaet, 4).ToString("0.000", customCulture) + str; }
+            if (texte.csvheader.def_statusRP) { dfq_rp = dfq_rp + AdaptivHonStrukturFunktionen.GetStatusString(ahs_pre.ausgabedaten.aWerkstueck.Statusmeldung) + str; }
+            if (texte.csvheader.def_ballsizeFP) { dfq_rp = dfq_rp + Math.Round(ahs_post.ausgabedaten.aWerkstueck.Kugelmass, 3).ToString("000.000", customCulture) + str; }
+            if (texte.csvheader.def_toothactionFP) { dfq_rp = dfq_rp + Math.Round(ahs_post.ausgabedaten.aWerkstueck.AvgTA, 3).ToString("0.000", customCulture) + str; }
+            if (texte.csvheader.def_nickFP) { dfq_rp = dfq_rp + Math.Round(ahs_post.ausgabedaten.aWerkstueck.Nick, 3).ToString("0.000", customCulture) + str; }
+            if (texte.csvheader.def_runoutFP) { dfq_rp = dfq_rp + Math.Round(ahs_post.ausgabedaten.aWerkstueck.Rundlauf, 4).ToString("0.000", customCulture) + str; }
+            if (texte.csvheader.def_roundnessFP) { dfq_rp = dfq_rp + Math.Round(ahs_post.ausgabedaten.aWerkstueck.Rundheit, 4).ToString("0.000", customCulture) + str; }
+            if (texte.csvheader.def_excentricityFP) { dfq_rp = dfq_rp + Math.Round(ahs_post.ausgabedaten.aWerkstueck.Exzentrizitaet, 4).ToString("0.000", customCulture) + str; }
+            if (texte.csvheader.def_statusFP) { dfq_rp = dfq_rp + AdaptivHonStrukturFunktionen.GetStatusString(ahs_post.ausgabedaten.aWerkstueck.Statusmeldung) + str; }
 
 
             // The row is built with character 15 and converted to semicolons below, matching the
             // CSV header.
-            if (csv_rp.EndsWith(str)) { csv_rp = csv_rp.Remove(csv_rp.Length - 1); }
+            if (dfq_rp.EndsWith(str)) { dfq_rp = dfq_rp.Remove(dfq_rp.Length - 1); }
 
-            dfq_rp = csv_rp.Replace(str, csv_sep);
+            csv_rp = dfq_rp.Replace(str, csv_sep);
 
             #endregion
 
@@ -599,11 +599,11 @@ namespace AdaptivHonen {
                 for (int i = 1; i < csv_lines.Length - 1; i++) {
                     csv_lines[i] = csv_lines[i + 1];
                 }
-                csv_lines[csv_lines.Length - 1] = dfq_rp;
+                csv_lines[csv_lines.Length - 1] = csv_rp;
                 System.IO.File.WriteAllLines(Speicherpfad + csv_dateiname, csv_lines);
             } else {
                 using (System.IO.StreamWriter csv = System.IO.File.AppendText(Speicherpfad + csv_dateiname)) {
-                    csv.WriteLine(dfq_rp);
+                    csv.WriteLine(csv_rp);
                 }
             }
 
@@ -612,7 +612,7 @@ namespace AdaptivHonen {
             string[] dfqdatei = System.IO.File.ReadAllLines(Speicherpfad + csv_dateiname);
             string dfqdateiname = filename + ".dfq";
             // Replaces the CSV header line with the multi-line DFQ header block.
-            dfqdatei[0] = stuff_dfq_v7;
+            dfqdatei[0] = dfq_header;
             for (int i = 1; i < dfqdatei.Length; i++) {
                 dfqdatei[i] = dfqdatei[i].Replace(csv_sep, str);
             }

@@ -605,41 +605,41 @@ namespace AdaptivHonen
                 {
                     return this.oStatusInternal;
                 }
-                Status none = Status.None;
+                Status status = Status.None;
                 // Bits combine, e.g. average below iMinVal and max above iMaxVal gives 4 | 2 = 6.
                 if (this.oHriAvgVal < this.iMinVal)
                 {
-                    none |= Status.HRIMIN;
+                    status |= Status.HRIMIN;
                 }
                 if (this.oHriMaxVal > this.iMaxVal)
                 {
-                    none |= Status.HRIMAX;
+                    status |= Status.HRIMAX;
                 }
                 // Compared against iSurfaceVal; iSurfaceMinVal takes no part in the flags.
                 if (this.oHriSurfaceVal < this.iSurfaceVal)
                 {
-                    none |= Status.HRISRF;
+                    status |= Status.HRISRF;
                 }
                 // No limit hit gives IO (1) only; the config bits apply only to a failed result.
-                if (none == Status.None)
+                if (status == Status.None)
                 {
-                    none = Status.IO;
+                    status = Status.IO;
                 }
                 else
                 {
                     // Bit 0 of iConfig adds RejectPart and bit 1 adds StopCycle, e.g. iConfig 3
                     // with HRIMAX gives 2 | 128 | 64 = 194.
-                    BitArray array = new BitArray(BitConverter.GetBytes(this.iConfig));
-                    if (array[0])
+                    BitArray configBits = new BitArray(BitConverter.GetBytes(this.iConfig));
+                    if (configBits[0])
                     {
-                        none |= Status.RejectPart;
+                        status |= Status.RejectPart;
                     }
-                    if (array[1])
+                    if (configBits[1])
                     {
-                        none |= Status.StopCycle;
+                        status |= Status.StopCycle;
                     }
                 }
-                return (int)none;
+                return (int)status;
             }
             set
             {
