@@ -45,7 +45,7 @@ namespace AdaptivHonen
 		int werkstueck;
 
 		public double AchsabstandKorrektur;
-		double Werkzeugachabstand;
+		double Werkzeugachsabstand;
 		double Kalibrierachsabstand;
 		double ProfilverschiebungRT;
 		Funktionen fkt = new Funktionen();
@@ -167,8 +167,8 @@ namespace AdaptivHonen
 				double Werkstueck_Achskreuzwinkel_Beruehr = 0;
 				double Werkstueck_Achsabstand_Beruehr = 0;
 				double Werkstueck_Fertigkugelmass = 0;
-				double AbrichtradTempKugelmass = 0;
-				double Kugelmaß = 0;
+				double Werkstueck_Kugelmass = 0;
+				double Aufmass_Gemessen = 0;
 				// The dresser pairing runs only when a dressing gear is configured (tooth count
 				// not 0). It sets the ring profile shift and helix used below. A driven centre
 				// distance together with a driven ball dimension then overrides both through
@@ -192,14 +192,14 @@ namespace AdaptivHonen
 				// Keeps the Aufmass just computed. It is zeroed for the contact run and restored
 				// right after, because Paarung_Werkstueck_Honring reads Aufmass as stock per
 				// flank.
-				Kugelmaß = Struktur.ausgabedaten.aWerkstueck.Aufmass;
+				Aufmass_Gemessen = Struktur.ausgabedaten.aWerkstueck.Aufmass;
 				Struktur.ausgabedaten.aWerkstueck.Aufmass = 0;
 				// With zero stock and the crossing angle tracked (true), this gives the crossing
 				// angle and centre distance at first contact.
 				Paarung_Werkstueck_Honring(0, 1, true);
 				Werkstueck_Achskreuzwinkel_Beruehr = Struktur.ausgabedaten.aWerkzeug.Achskreuzwinkel;
-				Struktur.ausgabedaten.aWerkstueck.Aufmass = Kugelmaß;
-				Werkstueck_Achsabstand_Beruehr = Werkzeugachabstand;
+				Struktur.ausgabedaten.aWerkstueck.Aufmass = Aufmass_Gemessen;
+				Werkstueck_Achsabstand_Beruehr = Werkzeugachsabstand;
 
 				// Typ 1 uses the curve minimum instead of the mean for the end position.
 				fkt_Achsabstandskorrektur(1, Rundlauf, 1);
@@ -214,7 +214,7 @@ namespace AdaptivHonen
 				}
 				else
 				{
-					Struktur.ausgabedaten.aWerkstueck.Aufmass = Kugelmaß;
+					Struktur.ausgabedaten.aWerkstueck.Aufmass = Aufmass_Gemessen;
 				}
 
 				// The crossing angle stays at the configured value (false), and the centre
@@ -222,14 +222,14 @@ namespace AdaptivHonen
 				// writes Fertigkugelmass.
 				Paarung_Werkstueck_Honring(Struktur.eingabedaten.eAllgemein.Betriebsart, 1, false);
 				Werkstueck_Achskreuzwinkel_End = Struktur.ausgabedaten.aWerkzeug.Achskreuzwinkel;
-				Werkstueck_Achsabstand_End = Werkzeugachabstand;
+				Werkstueck_Achsabstand_End = Werkzeugachsabstand;
 				Werkstueck_Fertigkugelmass = Struktur.ausgabedaten.aWerkstueck.Fertigkugelmass;
 
 				// Grading uses the Kugelmass at the mean distance, not at the minimum used for the
 				// end run.
 				fkt_Achsabstandskorrektur(werkstueck, Rundlauf, 0);
 				Paarung_Rohteil_Pruefrad(1);
-				AbrichtradTempKugelmass = Struktur.ausgabedaten.aWerkstueck.Kugelmass;
+				Werkstueck_Kugelmass = Struktur.ausgabedaten.aWerkstueck.Kugelmass;
 				Struktur.ausgabedaten.aWerkstueck.Fertigkugelmass = Werkstueck_Fertigkugelmass;
 				Struktur.ausgabedaten.aWerkstueck.Statusmeldung = fkt_Pruefen_ob_Ausschuss(1);
 
@@ -254,13 +254,13 @@ namespace AdaptivHonen
 						{
 							Werkstueck_Fertigkugelmass = Struktur.ausgabedaten.aWerkstueck.Fertigkugelmass;
 							Werkstueck_Achskreuzwinkel_End = Struktur.ausgabedaten.aWerkzeug.Achskreuzwinkel;
-							Werkstueck_Achsabstand_End = Werkzeugachabstand;
+							Werkstueck_Achsabstand_End = Werkzeugachsabstand;
 							break;
 						}
 					}
 					// Paarung_Rohteil_Pruefrad above overwrote Kugelmass, so the mean-based value
 					// is put back before grading.
-					Struktur.ausgabedaten.aWerkstueck.Kugelmass = AbrichtradTempKugelmass;
+					Struktur.ausgabedaten.aWerkstueck.Kugelmass = Werkstueck_Kugelmass;
 					Struktur.ausgabedaten.aWerkstueck.Statusmeldung = fkt_Pruefen_ob_Ausschuss(1);
 				}
 
@@ -1304,7 +1304,7 @@ namespace AdaptivHonen
 
 		/// <summary>
 		/// Reads the ring's shift and helix from aWerkzeug, so a dresser pairing or Rueckrechnung
-		/// must have run first. Writes Werkzeugachabstand and aWerkzeug.
+		/// must have run first. Writes Werkzeugachsabstand and aWerkzeug.
 		/// </summary>
 		public double Paarung_Werkstueck_Honring(int betriebsart, int WKS, bool Achskreuzwinkelnachfuehrung)
 		{
@@ -1321,10 +1321,10 @@ namespace AdaptivHonen
 			eingabe.HR_Zaehnezahl_z2 = Struktur.eingabedaten.eWerkzeug.Zaehnezahl;
 
 			AdaptivHonen.Classes.WerkstueckHonrad.Ausgabe Ausgabe = Paarung_Werkstueck_Honring(betriebsart, WKS, Achskreuzwinkelnachfuehrung, eingabe);
-			Werkzeugachabstand = Ausgabe.Achsabstand_a;
+			Werkzeugachsabstand = Ausgabe.Achsabstand_a;
 			Struktur.ausgabedaten.aWerkzeug.Achskreuzwinkel = Ausgabe.Achskreuzwinkel_sigma;
 			Struktur.ausgabedaten.aWerkzeug.Betriebseingriffswinkel = Ausgabe.Betriebseingriffswinkel_alphawt2;
-			return Werkzeugachabstand;
+			return Werkzeugachsabstand;
 		}
 
 		/// <summary>
@@ -1448,8 +1448,8 @@ namespace AdaptivHonen
 			}
 
 			AdaptivHonen.Classes.WerkstueckHonrad.Ausgabe Ausgabe = new AdaptivHonen.Classes.WerkstueckHonrad.Ausgabe();
-			// The chained assignments also update Werkzeugachabstand and aWerkzeug.
-			Ausgabe.Achsabstand_a = Werkzeugachabstand = Achsabstand_aw;
+			// The chained assignments also update Werkzeugachsabstand and aWerkzeug.
+			Ausgabe.Achsabstand_a = Werkzeugachsabstand = Achsabstand_aw;
 			Ausgabe.Achskreuzwinkel_sigma = Struktur.ausgabedaten.aWerkzeug.Achskreuzwinkel = Achskreuzwinkel_sigmaH;
 			Ausgabe.Betriebseingriffswinkel_alphawt2 = Struktur.ausgabedaten.aWerkzeug.Betriebseingriffswinkel = alpha_wt2_honrad;
 
@@ -2645,88 +2645,88 @@ namespace AdaptivHonen
 		private List<gimbal_head_point> fkt_Rundlauffehler_aus_Messkurve2(int WKS)
 		{
 			#region smooth
-			int radius = 4;
-			int zahnlänge = Math.Abs(Struktur.eingabedaten.eWerkstueck.Zaehnezahl);
+			int fensterZaehne = 4;
+			int zaehnezahl = Math.Abs(Struktur.eingabedaten.eWerkstueck.Zaehnezahl);
 			// Window in samples. Example: 5000 samples and 40 teeth give 125·4 = 500.
-			int messkurvenlänge = Messkurve.Count / zahnlänge * radius;
+			int fenster = Messkurve.Count / zaehnezahl * fensterZaehne;
 
-			List<gimbal_head_point> fes = new List<gimbal_head_point>();
+			List<gimbal_head_point> erweitert = new List<gimbal_head_point>();
 
 			// Wrap-around padding: the last half window goes in front and the first half window
 			// after, so the average needs no shortening at the ends.
-			for (int i = 0; i < Messkurve.Count + messkurvenlänge; i++)
+			for (int i = 0; i < Messkurve.Count + fenster; i++)
 			{
-				if (i < messkurvenlänge / 2)
-					fes.Add(Messkurve[Messkurve.Count - messkurvenlänge / 2 + i]);
-				if (i >= messkurvenlänge / 2 && i < Messkurve.Count + messkurvenlänge / 2)
-					fes.Add(Messkurve[i - messkurvenlänge / 2]);
-				if (i >= Messkurve.Count + messkurvenlänge / 2)
-					fes.Add(Messkurve[i - Messkurve.Count - messkurvenlänge / 2]);
+				if (i < fenster / 2)
+					erweitert.Add(Messkurve[Messkurve.Count - fenster / 2 + i]);
+				if (i >= fenster / 2 && i < Messkurve.Count + fenster / 2)
+					erweitert.Add(Messkurve[i - fenster / 2]);
+				if (i >= Messkurve.Count + fenster / 2)
+					erweitert.Add(Messkurve[i - Messkurve.Count - fenster / 2]);
 			}
-			List<gimbal_head_point> mss1 = new List<gimbal_head_point>();
-			for (int i = 0; i < fes.Count - messkurvenlänge; i++)
+			List<gimbal_head_point> gleitend = new List<gimbal_head_point>();
+			for (int i = 0; i < erweitert.Count - fenster; i++)
 			{
 				double messwert = 0;
-				for (int j = 0; j < messkurvenlänge; j++)
-					messwert += fes[i + j].x;
-				mss1.Add(new gimbal_head_point() { x = messwert / messkurvenlänge, i = i });
+				for (int j = 0; j < fenster; j++)
+					messwert += erweitert[i + j].x;
+				gleitend.Add(new gimbal_head_point() { x = messwert / fenster, i = i });
 			}
 
-			List<gimbal_head_point> mssNew1 = new List<gimbal_head_point>();
+			List<gimbal_head_point> hochpass = new List<gimbal_head_point>();
 
 			// High-pass part; only this goes through the tooth action filter.
-			for (int i = 0; i < mss1.Count; i++)
-				mssNew1.Add(new gimbal_head_point() { x = Messkurve[i].x - mss1[i].x, i = i });
+			for (int i = 0; i < gleitend.Count; i++)
+				hochpass.Add(new gimbal_head_point() { x = Messkurve[i].x - gleitend[i].x, i = i });
 			#endregion
 
-			List<gimbal_head_point> mssNew2 = fkt_Messkurve_ToothAction_NICK(WKS, mssNew1);
+			List<gimbal_head_point> gefiltert = fkt_Messkurve_ToothAction_NICK(WKS, hochpass);
 
-			for (int i = 0; i < mssNew2.Count; i++)
-				mssNew2[i].x += mss1[i].x;
+			for (int i = 0; i < gefiltert.Count; i++)
+				gefiltert[i].x += gleitend[i].x;
 
-			fes = new List<gimbal_head_point>();
+			erweitert = new List<gimbal_head_point>();
 
-			for (int i = 0; i < mssNew2.Count + messkurvenlänge; i++)
+			for (int i = 0; i < gefiltert.Count + fenster; i++)
 			{
-				if (i < messkurvenlänge / 2)
-					fes.Add(mssNew2[mssNew2.Count - messkurvenlänge / 2 + i]);
-				if (i >= messkurvenlänge / 2 && i < mssNew2.Count + messkurvenlänge / 2)
-					fes.Add(mssNew2[i - messkurvenlänge / 2]);
-				if (i >= mssNew2.Count + messkurvenlänge / 2)
-					fes.Add(mssNew2[i - mssNew2.Count - messkurvenlänge / 2]);
+				if (i < fenster / 2)
+					erweitert.Add(gefiltert[gefiltert.Count - fenster / 2 + i]);
+				if (i >= fenster / 2 && i < gefiltert.Count + fenster / 2)
+					erweitert.Add(gefiltert[i - fenster / 2]);
+				if (i >= gefiltert.Count + fenster / 2)
+					erweitert.Add(gefiltert[i - gefiltert.Count - fenster / 2]);
 			}
-			mss1 = new List<gimbal_head_point>();
-			for (int i = 0; i < fes.Count - messkurvenlänge; i++)
+			gleitend = new List<gimbal_head_point>();
+			for (int i = 0; i < erweitert.Count - fenster; i++)
 			{
 				double messwert = 0;
-				for (int j = 0; j < messkurvenlänge; j++)
-					messwert += fes[i + j].x;
-				mss1.Add(new gimbal_head_point() { x = messwert / messkurvenlänge, i = i });
+				for (int j = 0; j < fenster; j++)
+					messwert += erweitert[i + j].x;
+				gleitend.Add(new gimbal_head_point() { x = messwert / fenster, i = i });
 			}
 
-			double mss1Max = -999999.9;
-			double mss1Min = 999999.9;
-			double message = 0;
+			double gleitendMax = -999999.9;
+			double gleitendMin = 999999.9;
+			double rundlauf = 0;
 
-			for (int i = 0; i < mss1.Count; i++)
+			for (int i = 0; i < gleitend.Count; i++)
 			{
-				mss1Max = Math.Max(mss1Max, mss1[i].x);
-				mss1Min = Math.Min(mss1Min, mss1[i].x);
+				gleitendMax = Math.Max(gleitendMax, gleitend[i].x);
+				gleitendMin = Math.Min(gleitendMin, gleitend[i].x);
 			}
-			message = mss1Max - mss1Min;
-			if (Double.IsNaN(message))
-				message = 0;
+			rundlauf = gleitendMax - gleitendMin;
+			if (Double.IsNaN(rundlauf))
+				rundlauf = 0;
 
 			// The regression value counts as one more entry. Example: 0.010 with 0.012, 0.011 and
 			// 0.013 gives 0.046/4 = 0.0115. The list is cleared for the next run.
 			if (rundlaufverrechnung.Count > 0)
 			{
-				double runoutTotal = message;
+				double runoutTotal = rundlauf;
 				foreach (double item in rundlaufverrechnung)
 					runoutTotal += item;
 				runoutTotal /= (rundlaufverrechnung.Count + 1);
-				OnFehler($"i Rundlauf berechnet aus {rundlaufverrechnung.Count} Werten von Messwerterfassung und Regressionswert {message} = {runoutTotal}");
-				message = runoutTotal;
+				OnFehler($"i Rundlauf berechnet aus {rundlaufverrechnung.Count} Werten von Messwerterfassung und Regressionswert {rundlauf} = {runoutTotal}");
+				rundlauf = runoutTotal;
 				rundlaufverrechnung.Clear();
 			}
 
@@ -2760,21 +2760,21 @@ namespace AdaptivHonen
 			if (!Einstellungen.RunoutUseSineRegression)
 			{
 				if (WKS == 0)
-					Struktur.ausgabedaten.aKalibrierrad.Rundlauf = message;
+					Struktur.ausgabedaten.aKalibrierrad.Rundlauf = rundlauf;
 				else if (WKS == 1)
-					Struktur.ausgabedaten.aWerkstueck.Rundlauf = message + Struktur.eingabedaten.eWerkstueck.eToleranzen_RT.ROoffset;
+					Struktur.ausgabedaten.aWerkstueck.Rundlauf = rundlauf + Struktur.eingabedaten.eWerkstueck.eToleranzen_RT.ROoffset;
 				else if (WKS == 2)
-					Struktur.ausgabedaten.aWerkstueck.Rundlauf = message + Struktur.eingabedaten.eWerkstueck.eToleranzen_FT.ROoffset;
+					Struktur.ausgabedaten.aWerkstueck.Rundlauf = rundlauf + Struktur.eingabedaten.eWerkstueck.eToleranzen_FT.ROoffset;
 			}
 
 			List<Point> rundW = new List<Point>();
 
-			for (int i = 0; i < mss1.Count; i++)
+			for (int i = 0; i < gleitend.Count; i++)
 			{
-				Point fes2 = new Point();
-				fes2.messpunkt = i;
-				fes2.auslenkung = mss1[i].x;
-				rundW.Add(fes2);
+				Point punkt = new Point();
+				punkt.messpunkt = i;
+				punkt.auslenkung = gleitend[i].x;
+				rundW.Add(punkt);
 			}
 
 			double exzentrizitaet = 0;
@@ -2787,11 +2787,11 @@ namespace AdaptivHonen
 			}
 
 			List<gimbal_head_point> return_list = new List<gimbal_head_point>();
-			for (int i = 0; i < mss1.Count; i++)
+			for (int i = 0; i < gleitend.Count; i++)
 			{
 				return_list.Add(new gimbal_head_point());
 				return_list[i].i = i;
-				return_list[i].x = mss1[i].x;
+				return_list[i].x = gleitend[i].x;
 			}
 
 			return return_list;
@@ -2809,26 +2809,26 @@ namespace AdaptivHonen
 			double result_xcossum = 0;
 			double result_yzsinsum = 0;
 			int zaehler = 1; //Zaehler exzentriziät
-			int messunktzahl = 0;
+			int messpunktzahl = 0;
 			List<double> rundheitswerte_no_nth_harmonic = new List<double>();
 			List<double> rundheitswerte_x = new List<double>();
 			List<double> rundheitswerte_y = new List<double>();
 			List<double> rundheitswerte_nth_harmonic = new List<double>();
 
-			messunktzahl = rohdaten.Count;
+			messpunktzahl = rohdaten.Count;
 
 			double messwert = 0;
-			for (int j = 0; j < messunktzahl; j++)
+			for (int j = 0; j < messpunktzahl; j++)
 			{
-				messwert = rohdaten[j].auslenkung * Math.Cos(rohdaten[j].messpunkt * 360.0 / messunktzahl * Math.PI / (180 / zaehler));
+				messwert = rohdaten[j].auslenkung * Math.Cos(rohdaten[j].messpunkt * 360.0 / messpunktzahl * Math.PI / (180 / zaehler));
 				result_xcossum += messwert;
 				rundheitswerte_x.Add(messwert);
-				messwert = rohdaten[j].auslenkung * Math.Sin(rohdaten[j].messpunkt * 360.0 / messunktzahl * Math.PI / (180 / zaehler));
+				messwert = rohdaten[j].auslenkung * Math.Sin(rohdaten[j].messpunkt * 360.0 / messpunktzahl * Math.PI / (180 / zaehler));
 				result_yzsinsum += messwert;
 				rundheitswerte_y.Add(messwert);
 			}
-			result_xcos = result_xcossum / messunktzahl;
-			result_yzsin = result_yzsinsum / messunktzahl;
+			result_xcos = result_xcossum / messpunktzahl;
+			result_yzsin = result_yzsinsum / messpunktzahl;
 
 			// Example: x = e·cos θ gives a mean x·cos of e/2, so the result is e.
 			result_exzentrizitaet = Math.Sqrt(Math.Pow(result_xcos, 2) + Math.Pow(result_yzsin, 2)) * 2;
@@ -2854,13 +2854,13 @@ namespace AdaptivHonen
 			else
 				Winkel = Math.Atan(result_yzsin / result_xcos) * 180 / Math.PI + 180;
 
-			for (int el = 0; el < messunktzahl; el++)
+			for (int el = 0; el < messpunktzahl; el++)
 			{
-				messwert = (result_exzentrizitaet) * Math.Cos(rohdaten[el].messpunkt * 360.0 / messunktzahl * Math.PI / 180 - Winkel * Math.PI / 180);
+				messwert = (result_exzentrizitaet) * Math.Cos(rohdaten[el].messpunkt * 360.0 / messpunktzahl * Math.PI / 180 - Winkel * Math.PI / 180);
 				rundheitswerte_nth_harmonic.Add(messwert);
 			}
 
-			for (int el = 0; el < messunktzahl; el++)
+			for (int el = 0; el < messpunktzahl; el++)
 			{
 				messwert = rohdaten[el].auslenkung - rundheitswerte_nth_harmonic[el];
 				rundheitswerte_no_nth_harmonic.Add(messwert);
