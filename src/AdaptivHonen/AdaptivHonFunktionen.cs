@@ -739,8 +739,6 @@ namespace AdaptivHonen
 		/// </summary>
 		public AbrichterHonradT1b.Ausgabe Paarung_Abrichter_Honring(AbrichterHonradT1b.Eingabe eingaben, bool fixestartwerte)
 		{
-			Funktionen fkt = new Funktionen();
-
 			double normalmodul_mn = eingaben.Normalmodul_mn;
 			double normaleingriffswinkel_alphan = eingaben.Normaleingriffswinkel_Alphan;
 			double achskreuzwinkel_sigmaA = eingaben.Achskreuzwinkel_SigmaA;
@@ -758,7 +756,7 @@ namespace AdaptivHonen
 
 			double dAlpha_wt2 = 1;
 			double dBeta2 = 1;
-			double Alpha_wt1_korrekturfaktor = 0.1;
+			double Alpha_wt2_korrekturfaktor = 0.1;
 
 			double alphatt2_temp = normaleingriffswinkel_alphan - 0.5;
 			double HR_Schraegungswinkel_Beta2 = achskreuzwinkel_sigmaA - ABR_Schraegungswinkel_Beta1;
@@ -777,10 +775,10 @@ namespace AdaptivHonen
 				double f1 = F1(alphatt2_temp, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA);
 				double f2 = F2(alphatt2_temp, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphattemp1, achsabstand_aw);
 
-				double dF1dalphawt2 = (F1(alphatt2_temp + Alpha_wt1_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt1_korrekturfaktor;
-				double dF1dbeta2 = (F1(alphatt2_temp, HR_Schraegungswinkel_Beta2 + Alpha_wt1_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt1_korrekturfaktor;
-				double dF2dalphawt2 = (F2(alphatt2_temp + Alpha_wt1_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphattemp1, achsabstand_aw) - f2) / Alpha_wt1_korrekturfaktor;
-				double dF2dbeta2 = (F2(alphatt2_temp, HR_Schraegungswinkel_Beta2 + Alpha_wt1_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphattemp1, achsabstand_aw) - f2) / Alpha_wt1_korrekturfaktor;
+				double dF1dalphawt2 = (F1(alphatt2_temp + Alpha_wt2_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt2_korrekturfaktor;
+				double dF1dbeta2 = (F1(alphatt2_temp, HR_Schraegungswinkel_Beta2 + Alpha_wt2_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt2_korrekturfaktor;
+				double dF2dalphawt2 = (F2(alphatt2_temp + Alpha_wt2_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphattemp1, achsabstand_aw) - f2) / Alpha_wt2_korrekturfaktor;
+				double dF2dbeta2 = (F2(alphatt2_temp, HR_Schraegungswinkel_Beta2 + Alpha_wt2_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphattemp1, achsabstand_aw) - f2) / Alpha_wt2_korrekturfaktor;
 
 				dBeta2 = (dF2dalphawt2 * f1 - dF1dalphawt2 * f2) / (dF2dbeta2 * dF1dalphawt2 - dF2dalphawt2 * dF1dbeta2);
 				dAlpha_wt2 = -((f1 + dF1dbeta2 * dBeta2) / dF1dalphawt2);
@@ -805,9 +803,9 @@ namespace AdaptivHonen
 			double Inv_Alphawt2 = fkt.inv(alphatt2_temp);
 
 			double Zahndicke_HR = db2 * ((Math.PI + 4 * HR_Profilverschiebung_x2 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan))) / (2 * HR_Zaehnezahl_z2) + Inv_Alphat2) * Math.Cos(fkt.rad(betab2));
-			double match = ((((HR_Zaehnezahl_z2 * Inv_Alphawt2 + ABR_Zaehnezahl_z1 * Inv_Alphawt1 + Math.PI) * normalmodul_mn * Math.Cos(fkt.rad(normaleingriffswinkel_alphan)) - Zahndicke_HR) / (d01 * Math.Cos(fkt.rad(betab1))) - Inv_Alphat1) * 2 * ABR_Zaehnezahl_z1 - Math.PI) / (4 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan)));
+			double ABR_Profilverschiebung_x1 = ((((HR_Zaehnezahl_z2 * Inv_Alphawt2 + ABR_Zaehnezahl_z1 * Inv_Alphawt1 + Math.PI) * normalmodul_mn * Math.Cos(fkt.rad(normaleingriffswinkel_alphan)) - Zahndicke_HR) / (d01 * Math.Cos(fkt.rad(betab1))) - Inv_Alphat1) * 2 * ABR_Zaehnezahl_z1 - Math.PI) / (4 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan)));
 
-			return new AbrichterHonradT1b.Ausgabe(){ABR_Profilverschiebung_x1 = match, HR_Schraegungswinkel_Beta2 = HR_Schraegungswinkel_Beta2 };
+			return new AbrichterHonradT1b.Ausgabe(){ABR_Profilverschiebung_x1 = ABR_Profilverschiebung_x1, HR_Schraegungswinkel_Beta2 = HR_Schraegungswinkel_Beta2 };
 		}
 
 		/// <summary>
@@ -838,42 +836,42 @@ namespace AdaptivHonen
 
 			double dAlpha_wt1 = 1;
 			double dBeta2 = 1;
-			double temp3 = 0.1;
-			double temp4 = 20;
-			double Alpha_wt2 = achskreuzwinkel_sigmaA - ABR_Schraegungswinkel_Beta1;
+			double Alpha_wt1_korrekturfaktor = 0.1;
+			double Alpha_wt1 = 20;
+			double HR_Schraegungswinkel_Beta2 = achskreuzwinkel_sigmaA - ABR_Schraegungswinkel_Beta1;
 
 			int zähler = 0;
 			while (Math.Abs(dAlpha_wt1) > 0.000001 || Math.Abs(dBeta2) > 0.000001)
 			{
-				double f1 = F1_T2(temp4, Alpha_wt2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA);
-				double f2 = F2_T2(temp4, Alpha_wt2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, Match1, HR_Profilverschiebung_x2);
+				double f1 = F1_T2(Alpha_wt1, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA);
+				double f2 = F2_T2(Alpha_wt1, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, Match1, HR_Profilverschiebung_x2);
 
-				double dF1dalphawt2 = (F1_T2(temp4 + temp3, Alpha_wt2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA) - f1) / temp3;
-				double dF1dalphat2 = (F1_T2(temp4, Alpha_wt2 + temp3, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA) - f1) / temp3;
-				double dF2dalphawt2 = (F2_T2(temp4 + temp3, Alpha_wt2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, Match1, HR_Profilverschiebung_x2) - f2) / temp3;
-				double dF2dalphat2 = (F2_T2(temp4, Alpha_wt2 + temp3, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, Match1, HR_Profilverschiebung_x2) - f2) / temp3;
+				double dF1dalphawt1 = (F1_T2(Alpha_wt1 + Alpha_wt1_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt1_korrekturfaktor;
+				double dF1dbeta2 = (F1_T2(Alpha_wt1, HR_Schraegungswinkel_Beta2 + Alpha_wt1_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt1_korrekturfaktor;
+				double dF2dalphawt1 = (F2_T2(Alpha_wt1 + Alpha_wt1_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, Match1, HR_Profilverschiebung_x2) - f2) / Alpha_wt1_korrekturfaktor;
+				double dF2dbeta2 = (F2_T2(Alpha_wt1, HR_Schraegungswinkel_Beta2 + Alpha_wt1_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, Match1, HR_Profilverschiebung_x2) - f2) / Alpha_wt1_korrekturfaktor;
 
-				dBeta2 = (dF2dalphawt2 * f1 - dF1dalphawt2 * f2) / (dF2dalphat2 * dF1dalphawt2 - dF2dalphawt2 * dF1dalphat2);
-				dAlpha_wt1 = -((f1 + dF1dalphat2 * dBeta2) / dF1dalphawt2);
+				dBeta2 = (dF2dalphawt1 * f1 - dF1dalphawt1 * f2) / (dF2dbeta2 * dF1dalphawt1 - dF2dalphawt1 * dF1dbeta2);
+				dAlpha_wt1 = -((f1 + dF1dbeta2 * dBeta2) / dF1dalphawt1);
 
-				temp4 = temp4 + dAlpha_wt1;
-				Alpha_wt2 = Alpha_wt2 + dBeta2;
+				Alpha_wt1 = Alpha_wt1 + dAlpha_wt1;
+				HR_Schraegungswinkel_Beta2 = HR_Schraegungswinkel_Beta2 + dBeta2;
 				zähler++;
 				if (zähler >= 50000)
 					return new AbrichterHonradT2.Ausgabe();
 			}
 
-			double match = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_alphan)) / Math.Cos(fkt.rad(Alpha_wt2))));
-			double d02 = normalmodul_mn * HR_Zaehnezahl_z2 / Math.Cos(fkt.rad(Alpha_wt2));
-			double db2 = d02 * Math.Cos(fkt.rad(match));
-			double match2 = fkt.grad(fkt.ASin(ABR_Zaehnezahl_z1 * db2 * Math.Sin(fkt.rad(temp4)) / (HR_Zaehnezahl_z2 * d01)));
+			double alphat2 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_alphan)) / Math.Cos(fkt.rad(HR_Schraegungswinkel_Beta2))));
+			double d02 = normalmodul_mn * HR_Zaehnezahl_z2 / Math.Cos(fkt.rad(HR_Schraegungswinkel_Beta2));
+			double db2 = d02 * Math.Cos(fkt.rad(alphat2));
+			double alphawt2 = fkt.grad(fkt.ASin(ABR_Zaehnezahl_z1 * db2 * Math.Sin(fkt.rad(Alpha_wt1)) / (HR_Zaehnezahl_z2 * d01)));
 
-			double dw1 = d01_ * Math.Cos(fkt.rad(alphattemp1)) / Math.Cos(fkt.rad(temp4));
-			double dw2 = d02 * Math.Cos(fkt.rad(match)) / Math.Cos(fkt.rad(match2));
+			double dw1 = d01_ * Math.Cos(fkt.rad(alphattemp1)) / Math.Cos(fkt.rad(Alpha_wt1));
+			double dw2 = d02 * Math.Cos(fkt.rad(alphat2)) / Math.Cos(fkt.rad(alphawt2));
 
 			achsabstand_a = (dw1 + dw2) * 0.5;
 
-			AbrichterHonradT2.Ausgabe ausgabe = new AbrichterHonradT2.Ausgabe() { Achsabstand_a = achsabstand_a, Schrägungswinkel_beta = Alpha_wt2 };
+			AbrichterHonradT2.Ausgabe ausgabe = new AbrichterHonradT2.Ausgabe() { Achsabstand_a = achsabstand_a, Schrägungswinkel_beta = HR_Schraegungswinkel_Beta2 };
 			return ausgabe;
 		}
 
@@ -1238,14 +1236,14 @@ namespace AdaptivHonen
 		/// </summary>
 		double F1(double Alpha_wt2, double Beta_2, int z2, double Alpha_N, double mn, double db1, int z1, double Beta_1, double Alpha_t1, double Sigma_A)
 		{
-			double Funktion, alphattemp1, d1, Sigma_A2, d0, alpha_wt1;
+			double Funktion, alpha_t2, beta_w1, beta_w2, db2, alpha_wt1;
 
-			alphattemp1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Alpha_N)) / Math.Cos(fkt.rad(Beta_2))));
-			d0 = mn * z2 / Math.Cos(fkt.rad(Beta_2)) * Math.Cos(fkt.rad(alphattemp1));
-			alpha_wt1 = fkt.grad(fkt.ASin(z2 * db1 * Math.Sin(fkt.rad(Alpha_wt2)) / (z1 * d0)));
-			Sigma_A2 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Beta_2)) * Math.Cos(fkt.rad(alphattemp1)) / Math.Cos(fkt.rad(Alpha_wt2))));
-			d1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Beta_1)) * Math.Cos(fkt.rad(Alpha_t1)) / Math.Cos(fkt.rad(alpha_wt1))));
-			Funktion = Sigma_A - (d1 + Sigma_A2);
+			alpha_t2 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Alpha_N)) / Math.Cos(fkt.rad(Beta_2))));
+			db2 = mn * z2 / Math.Cos(fkt.rad(Beta_2)) * Math.Cos(fkt.rad(alpha_t2));
+			alpha_wt1 = fkt.grad(fkt.ASin(z2 * db1 * Math.Sin(fkt.rad(Alpha_wt2)) / (z1 * db2)));
+			beta_w2 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Beta_2)) * Math.Cos(fkt.rad(alpha_t2)) / Math.Cos(fkt.rad(Alpha_wt2))));
+			beta_w1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Beta_1)) * Math.Cos(fkt.rad(Alpha_t1)) / Math.Cos(fkt.rad(alpha_wt1))));
+			Funktion = Sigma_A - (beta_w1 + beta_w2);
 			return Funktion;
 		}
 
@@ -1255,16 +1253,16 @@ namespace AdaptivHonen
 		/// </summary>
 		double F2(double Alpha_wt2, double Beta_2, int z2, double Alpha_N, double mn, double db1, double d1, int z1, double Alpha_t1, double aw)
 		{
-			double Funktion, alphattemp1, d0, alpha_wt1, aw3, alpha_wt2;
+			double Funktion, alpha_t2, d02, alpha_wt1, rw1, rw2;
 
 
-			alphattemp1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Alpha_N)) / Math.Cos(fkt.rad(Beta_2))));
-			d0 = mn * z2 / Math.Cos(fkt.rad(Beta_2));
-			double d0temp = d0 * Math.Cos(fkt.rad(alphattemp1));
-			alpha_wt1 = fkt.grad(fkt.ASin(z2 * db1 * Math.Sin(fkt.rad(Alpha_wt2)) / (z1 * d0temp)));
-			aw3 = d1 * 0.5 * (Math.Cos(fkt.rad(Alpha_t1)) / Math.Cos(fkt.rad(alpha_wt1)));
-			alpha_wt2 = d0 * 0.5 * (Math.Cos(fkt.rad(alphattemp1)) / Math.Cos(fkt.rad(Alpha_wt2)));
-			Funktion = aw - (aw3 + alpha_wt2);
+			alpha_t2 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Alpha_N)) / Math.Cos(fkt.rad(Beta_2))));
+			d02 = mn * z2 / Math.Cos(fkt.rad(Beta_2));
+			double db2 = d02 * Math.Cos(fkt.rad(alpha_t2));
+			alpha_wt1 = fkt.grad(fkt.ASin(z2 * db1 * Math.Sin(fkt.rad(Alpha_wt2)) / (z1 * db2)));
+			rw1 = d1 * 0.5 * (Math.Cos(fkt.rad(Alpha_t1)) / Math.Cos(fkt.rad(alpha_wt1)));
+			rw2 = d02 * 0.5 * (Math.Cos(fkt.rad(alpha_t2)) / Math.Cos(fkt.rad(Alpha_wt2)));
+			Funktion = aw - (rw1 + rw2);
 			return Funktion;
 		}
 
@@ -1273,31 +1271,31 @@ namespace AdaptivHonen
 		/// </summary>
 		double F1_T2(double Alpha_wt1, double Beta_2, int z2, double Alpha_N, double mn, double db1, int z1, double Beta_1, double Alpha_t1, double Sigma_A)
 		{
-			double Funktion, alphattemp1, d1, Sigma_A2, d0, alpha_wt1;
-			alphattemp1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Alpha_N)) / Math.Cos(fkt.rad(Beta_2))));
-			d0 = mn * z2 / Math.Cos(fkt.rad(Beta_2)) * Math.Cos(fkt.rad(alphattemp1));
-			alpha_wt1 = fkt.grad(fkt.ASin(z1 * d0 * Math.Sin(fkt.rad(Alpha_wt1)) / (z2 * db1)));
-			Sigma_A2 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Beta_2)) * Math.Cos(fkt.rad(alphattemp1)) / Math.Cos(fkt.rad(alpha_wt1))));
-			d1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Beta_1)) * Math.Cos(fkt.rad(Alpha_t1)) / Math.Cos(fkt.rad(Alpha_wt1))));
-			Funktion = Sigma_A - (d1 + Sigma_A2);
+			double Funktion, alpha_t2, beta_w1, beta_w2, db2, alpha_wt2;
+			alpha_t2 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Alpha_N)) / Math.Cos(fkt.rad(Beta_2))));
+			db2 = mn * z2 / Math.Cos(fkt.rad(Beta_2)) * Math.Cos(fkt.rad(alpha_t2));
+			alpha_wt2 = fkt.grad(fkt.ASin(z1 * db2 * Math.Sin(fkt.rad(Alpha_wt1)) / (z2 * db1)));
+			beta_w2 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Beta_2)) * Math.Cos(fkt.rad(alpha_t2)) / Math.Cos(fkt.rad(alpha_wt2))));
+			beta_w1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Beta_1)) * Math.Cos(fkt.rad(Alpha_t1)) / Math.Cos(fkt.rad(Alpha_wt1))));
+			Funktion = Sigma_A - (beta_w1 + beta_w2);
 			return Funktion;
 		}
 
 		/// <summary>
-		/// Residual, in degrees, of the zero-backlash involute balance for given shifts. w is gear
-		/// 2's normal base tooth thickness.
+		/// Residual, in degrees, of the zero-backlash involute balance for given shifts. sbn2 is
+		/// gear 2's normal base tooth thickness.
 		/// </summary>
 		double F2_T2(double Alpha_wt1, double Beta_2, int z2, double Alpha_N, double mn, double db1, int z1, double Sbn1, double x2)
 		{
-			double Funktion, alphattemp1, d0, alpha_wt1, w, Alpha_phit1, Alpha_phit2;
-			alphattemp1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Alpha_N)) / Math.Cos(fkt.rad(Beta_2))));
-			double invAlpha_phit12 = fkt.inv(alphattemp1);
-			d0 = mn * z2 / Math.Cos(fkt.rad(Beta_2)) * Math.Cos(fkt.rad(alphattemp1));
-			w = Math.Cos(fkt.rad(Alpha_N)) * mn * (Math.PI / 2 + 2 * x2 * Math.Tan(fkt.rad(Alpha_N)) + z2 * invAlpha_phit12);
-			alpha_wt1 = fkt.grad(fkt.ASin(z1 * d0 * Math.Sin(fkt.rad(Alpha_wt1)) / (z2 * db1)));
-			Alpha_phit2 = fkt.inv(Alpha_wt1);
-			Alpha_phit1 = fkt.inv(alpha_wt1);
-			Funktion = fkt.grad(z1 * Alpha_phit2 + z2 * Alpha_phit1 - (Sbn1 + w) / (mn * Math.Cos(fkt.rad(Alpha_N))) + Math.PI);
+			double Funktion, alpha_t2, db2, alpha_wt2, sbn2, inv_alpha_wt2, inv_alpha_wt1;
+			alpha_t2 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Alpha_N)) / Math.Cos(fkt.rad(Beta_2))));
+			double inv_alpha_t2 = fkt.inv(alpha_t2);
+			db2 = mn * z2 / Math.Cos(fkt.rad(Beta_2)) * Math.Cos(fkt.rad(alpha_t2));
+			sbn2 = Math.Cos(fkt.rad(Alpha_N)) * mn * (Math.PI / 2 + 2 * x2 * Math.Tan(fkt.rad(Alpha_N)) + z2 * inv_alpha_t2);
+			alpha_wt2 = fkt.grad(fkt.ASin(z1 * db2 * Math.Sin(fkt.rad(Alpha_wt1)) / (z2 * db1)));
+			inv_alpha_wt1 = fkt.inv(Alpha_wt1);
+			inv_alpha_wt2 = fkt.inv(alpha_wt2);
+			Funktion = fkt.grad(z1 * inv_alpha_wt1 + z2 * inv_alpha_wt2 - (Sbn1 + sbn2) / (mn * Math.Cos(fkt.rad(Alpha_N))) + Math.PI);
 
 			return Funktion;
 		}
