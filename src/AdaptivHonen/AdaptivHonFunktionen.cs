@@ -330,20 +330,20 @@ namespace AdaptivHonen
 			// Base circle diameter.
 			double d01 = d0 * Math.Cos(fkt.rad(alphattemp));
 
-			double var3 = 0;
+			double alpha_k = 0;
 			if (Zähnezahl % 2 == 0)
-				var3 = fkt.grad(fkt.ACos(d01 / (Kugelmaß - Kugeldurchmesser_DM)));
+				alpha_k = fkt.grad(fkt.ACos(d01 / (Kugelmaß - Kugeldurchmesser_DM)));
 			else
-				var3 = fkt.grad(fkt.ACos(d01 * Math.Cos(Math.PI / (2 * Zähnezahl)) / (Kugelmaß - Kugeldurchmesser_DM)));
+				alpha_k = fkt.grad(fkt.ACos(d01 * Math.Cos(Math.PI / (2 * Zähnezahl)) / (Kugelmaß - Kugeldurchmesser_DM)));
 
 
-			double Inv_Alphawt = fkt.inv(var3);
+			double inv_alpha_k = fkt.inv(alpha_k);
 
 			// Equals π/(2z) − 2·x·tan αn / z in radians. The formula two lines down solves it for
 			// x.
-			double tempalphawt = Kugeldurchmesser_DM / (Zähnezahl * Normalmodul * Math.Cos(fkt.rad(Normaleingriffswinkel))) + invalphatt - Inv_Alphawt;
-			double Alphawt = fkt.grad(tempalphawt);
-			Profilverschiebungsfaktor = (Math.PI - 2 * Zähnezahl * fkt.rad(Alphawt)) / (4 * Math.Tan(fkt.rad(Normaleingriffswinkel)));
+			double halbwinkel_rad = Kugeldurchmesser_DM / (Zähnezahl * Normalmodul * Math.Cos(fkt.rad(Normaleingriffswinkel))) + invalphatt - inv_alpha_k;
+			double halbwinkel = fkt.grad(halbwinkel_rad);
+			Profilverschiebungsfaktor = (Math.PI - 2 * Zähnezahl * fkt.rad(halbwinkel)) / (4 * Math.Tan(fkt.rad(Normaleingriffswinkel)));
 			return Profilverschiebungsfaktor;
 
 		}
@@ -375,18 +375,18 @@ namespace AdaptivHonen
 				double invalphatt = fkt.inv(alphattemp);
 				double d01 = d0 * Math.Cos(fkt.rad(alphattemp));
 
-				double var3 = 0;
+				double alpha_k = 0;
 				if (Zähnezahl % 2 == 0)
-					var3 = fkt.grad(fkt.ACos(d01 / (Kugelmaß - Kugeldurchmesser_DM)));
+					alpha_k = fkt.grad(fkt.ACos(d01 / (Kugelmaß - Kugeldurchmesser_DM)));
 				else
-					var3 = fkt.grad(fkt.ACos(d01 * Math.Cos(Math.PI / (2 * Zähnezahl)) / (Kugelmaß - Kugeldurchmesser_DM)));
+					alpha_k = fkt.grad(fkt.ACos(d01 * Math.Cos(Math.PI / (2 * Zähnezahl)) / (Kugelmaß - Kugeldurchmesser_DM)));
 
 
-				double Inv_Alphawt = fkt.inv(var3);
+				double inv_alpha_k = fkt.inv(alpha_k);
 
-				double tempalphawt = Kugeldurchmesser_DM / (Zähnezahl * Normalmodul * Math.Cos(fkt.rad(Normaleingriffswinkel))) + invalphatt - Inv_Alphawt;
-				double Alphawt = fkt.grad(tempalphawt);
-				Profilverschiebungsfaktor = (Math.PI - 2 * Zähnezahl * fkt.rad(Alphawt)) / (4 * Math.Tan(fkt.rad(Normaleingriffswinkel)));
+				double halbwinkel_rad = Kugeldurchmesser_DM / (Zähnezahl * Normalmodul * Math.Cos(fkt.rad(Normaleingriffswinkel))) + invalphatt - inv_alpha_k;
+				double halbwinkel = fkt.grad(halbwinkel_rad);
+				Profilverschiebungsfaktor = (Math.PI - 2 * Zähnezahl * fkt.rad(halbwinkel)) / (4 * Math.Tan(fkt.rad(Normaleingriffswinkel)));
 				Struktur.eingabedaten.ePruefrad.Profilverschiebung = Profilverschiebungsfaktor;
 			}
 		}
@@ -408,20 +408,20 @@ namespace AdaptivHonen
 			double Kugelmaß = Struktur.eingabedaten.eAllgemein.Sollkugelmass;
 			double Kugeldurchmesser_DM = Struktur.eingabedaten.eWerkstueck.Messkugeldurchmesser;
 
-			double Alphawt = 0;
-			double Inv_Alphawt = 0;
+			double halbwinkel = 0;
+			double inv_alpha_k = 0;
 
 			double alphattemp = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Normaleingriffswinkel)) / Math.Cos(fkt.rad(Schraegungswinkel))));
 			double d01 = Normalmodul * Zähnezahl / Math.Cos(fkt.rad(Schraegungswinkel)) * Math.Cos(fkt.rad(alphattemp));
-			double var3 = 0;
+			double alpha_k = 0;
 			if (Zähnezahl % 2 == 0)
-				var3 = fkt.grad(fkt.ACos(d01 / (Kugelmaß - Kugeldurchmesser_DM)));
+				alpha_k = fkt.grad(fkt.ACos(d01 / (Kugelmaß - Kugeldurchmesser_DM)));
 			else
-				var3 = fkt.grad(fkt.ACos(d01 * Math.Cos(Math.PI / (2 * Zähnezahl)) / (Kugelmaß - Kugeldurchmesser_DM)));
+				alpha_k = fkt.grad(fkt.ACos(d01 * Math.Cos(Math.PI / (2 * Zähnezahl)) / (Kugelmaß - Kugeldurchmesser_DM)));
 
-			Inv_Alphawt = fkt.inv(var3);
-			Alphawt = fkt.grad(Kugeldurchmesser_DM / (Zähnezahl * Normalmodul * Math.Cos(fkt.rad(Normaleingriffswinkel))) + fkt.inv(alphattemp) - Inv_Alphawt);
-			Profilverschiebungsfaktor = (Math.PI - 2 * Zähnezahl * fkt.rad(Alphawt)) / (4 * Math.Tan(fkt.rad(Normaleingriffswinkel)));
+			inv_alpha_k = fkt.inv(alpha_k);
+			halbwinkel = fkt.grad(Kugeldurchmesser_DM / (Zähnezahl * Normalmodul * Math.Cos(fkt.rad(Normaleingriffswinkel))) + fkt.inv(alphattemp) - inv_alpha_k);
+			Profilverschiebungsfaktor = (Math.PI - 2 * Zähnezahl * fkt.rad(halbwinkel)) / (4 * Math.Tan(fkt.rad(Normaleingriffswinkel)));
 			return Profilverschiebungsfaktor;
 		}
 
@@ -452,30 +452,30 @@ namespace AdaptivHonen
 			double d01_Prk = Normalmodul_Prk * z1_Prk / Math.Cos(fkt.rad(Schraegungswinkel_Prk));
 			double d0_prk = d01_Prk * Math.Cos(fkt.rad(alphattemp_Prk));
 
-			double var3 = 0;
+			double alpha_k = 0;
 			if (z1_Prk % 2 == 0)
-				var3 = fkt.grad(fkt.ACos(d0_prk / (Zweikugelmaß_Prk - Messkugeldurchmesser_Prk)));
+				alpha_k = fkt.grad(fkt.ACos(d0_prk / (Zweikugelmaß_Prk - Messkugeldurchmesser_Prk)));
 			else
-				var3 = fkt.grad(fkt.ACos(d0_prk * Math.Cos(Math.PI / (2 * z1_Prk)) / (Zweikugelmaß_Prk - Messkugeldurchmesser_Prk)));
+				alpha_k = fkt.grad(fkt.ACos(d0_prk * Math.Cos(Math.PI / (2 * z1_Prk)) / (Zweikugelmaß_Prk - Messkugeldurchmesser_Prk)));
 
-			double Inv_Alphawt_Prk = fkt.inv(var3);
-			double Alphawt_Prk = fkt.grad(Messkugeldurchmesser_Prk / (z1_Prk * Normalmodul_Prk * Math.Cos(fkt.rad(Normaleingriffswinkel_Prk))) + invalphatt_prk - Inv_Alphawt_Prk);
-			double Profilverschiebungsfaktor_Prk = (Math.PI - 2 * z1_Prk * fkt.rad(Alphawt_Prk)) / (4 * Math.Tan(fkt.rad(Normaleingriffswinkel_Prk)));
+			double inv_alpha_k = fkt.inv(alpha_k);
+			double halbwinkel = fkt.grad(Messkugeldurchmesser_Prk / (z1_Prk * Normalmodul_Prk * Math.Cos(fkt.rad(Normaleingriffswinkel_Prk))) + invalphatt_prk - inv_alpha_k);
+			double Profilverschiebungsfaktor_Prk = (Math.PI - 2 * z1_Prk * fkt.rad(halbwinkel)) / (4 * Math.Tan(fkt.rad(Normaleingriffswinkel_Prk)));
 
 			double d01_Wkst = Normalmodul_Prk * z1_Wkst / Math.Cos(fkt.rad(Schraegungswinkel_Prk));
-			double temp5 = Math.Abs(2 * ((Profilverschiebungsfaktor_Wkst + Profilverschiebungsfaktor_Prk) / (z1_Wkst + z1_Prk)) * Math.Tan(fkt.rad(Normaleingriffswinkel_Prk)) + invalphatt_prk);
+			double Inv_Alphawt = Math.Abs(2 * ((Profilverschiebungsfaktor_Wkst + Profilverschiebungsfaktor_Prk) / (z1_Wkst + z1_Prk)) * Math.Tan(fkt.rad(Normaleingriffswinkel_Prk)) + invalphatt_prk);
 			// Start value from inv α ≈ α³/3 for small angles, so α ≈ (3·inv)^(1/3).
-			double Alphawt_korr_temp = fkt.grad(Math.Pow(Math.Abs(3 * temp5), 1.0 / 3));
+			double Alphawt_korr_temp = fkt.grad(Math.Pow(Math.Abs(3 * Inv_Alphawt), 1.0 / 3));
 			double Alphawt_korr = 0;
-			double var2 = 1;
+			double schritt = 1;
 
 			int zähler = 0;
-			while (var2 > 0.000001)
+			while (schritt > 0.000001)
 			{
-				// Newton step on inv α − temp5, using the derivative of inv α, which is tan²α. The
-				// loop ends once a step is below 1e-6.
-				Alphawt_korr = ((-Math.Tan(fkt.rad(Alphawt_korr_temp))) + fkt.rad(Alphawt_korr_temp) + temp5) / (Math.Pow(Math.Tan(fkt.rad(Alphawt_korr_temp)), 2)) + Alphawt_korr_temp;
-				var2 = Math.Sqrt(Math.Pow((Alphawt_korr - Alphawt_korr_temp), 2));
+				// Newton step on inv α − Inv_Alphawt, using the derivative of inv α, which is tan²α.
+				// The loop ends once a step is below 1e-6.
+				Alphawt_korr = ((-Math.Tan(fkt.rad(Alphawt_korr_temp))) + fkt.rad(Alphawt_korr_temp) + Inv_Alphawt) / (Math.Pow(Math.Tan(fkt.rad(Alphawt_korr_temp)), 2)) + Alphawt_korr_temp;
+				schritt = Math.Sqrt(Math.Pow((Alphawt_korr - Alphawt_korr_temp), 2));
 				Alphawt_korr_temp = Alphawt_korr;
 				zähler++;
 				if (zähler > 300000)
@@ -494,8 +494,8 @@ namespace AdaptivHonen
 
 		/// <summary>
 		/// From the centre distance measured against the master, derives the workpiece profile
-		/// shift (match), its two-ball dimension and the stock relative to the target shift. WKS 1
-		/// adds the RT ball offset, WKS 2 the FT offset, any other value none. match is kept in
+		/// shift, its two-ball dimension and the stock relative to the target shift. WKS 1 adds the
+		/// RT ball offset, WKS 2 the FT offset, any other value none. The shift is kept in
 		/// ProfilverschiebungRT for Paarung_Werkstueck_Honring.
 		/// </summary>
 		public void Paarung_Rohteil_Pruefrad(int WKS)
@@ -512,47 +512,47 @@ namespace AdaptivHonen
 			double Profilverschiebungsfaktor_Wkst = Struktur.eingabedaten.ePruefrad.Profilverschiebung;
 
 			double alphattemp_Prk = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Normaleingriffswinkel_Prk)) / Math.Cos(fkt.rad(Schraegungswinkel_Prk))));
-			double Alpha_wt2 = fkt.inv(alphattemp_Prk);
+			double invalphatt_prk = fkt.inv(alphattemp_Prk);
 			double d01_Prk = Normalmodul_Prk * z1_Prk / Math.Cos(fkt.rad(Schraegungswinkel_Prk));
 			double d0wkst = d01_Prk * Math.Cos(fkt.rad(alphattemp_Prk));
 
-			double temp3 = (Normalmodul_Prk * z1_Wkst / Math.Cos(fkt.rad(Schraegungswinkel_Prk)) + d01_Prk) * 0.5;
+			double Nullachsabstand = (Normalmodul_Prk * z1_Wkst / Math.Cos(fkt.rad(Schraegungswinkel_Prk)) + d01_Prk) * 0.5;
 			// Working angle from a·cos αwt = a0·cos αt, with a0 the reference centre distance.
-			double temp6 = fkt.grad(fkt.ACos(temp3 * Math.Cos(fkt.rad(alphattemp_Prk)) / Achsabstand_Prk));
+			double Alphawt = fkt.grad(fkt.ACos(Nullachsabstand * Math.Cos(fkt.rad(alphattemp_Prk)) / Achsabstand_Prk));
 
 			// Sum-of-shifts relation solved for the workpiece: x = (inv αwt − inv αt)·(z1 +
 			// z2)/(2·tan αn) − x of the master.
-			double match = (Math.Tan((temp6 * Math.PI) / 180) - (temp6 * Math.PI) / 180 - Alpha_wt2) * (z1_Wkst + z1_Prk) / (2 * Math.Tan(fkt.rad(Normaleingriffswinkel_Prk))) - Profilverschiebungsfaktor_Wkst;
+			double ProfilverschiebungRohteil = (Math.Tan((Alphawt * Math.PI) / 180) - (Alphawt * Math.PI) / 180 - invalphatt_prk) * (z1_Wkst + z1_Prk) / (2 * Math.Tan(fkt.rad(Normaleingriffswinkel_Prk))) - Profilverschiebungsfaktor_Wkst;
 
-			double dw1_Wkst = fkt.grad((Math.PI - 4 * match * Math.Tan(fkt.rad(Normaleingriffswinkel_Prk))) / (2 * z1_Prk));
-			double Match_Temp1 = Messkugeldurchmesser_Prk / (z1_Prk * Normalmodul_Prk * Math.Cos(fkt.rad(Normaleingriffswinkel_Prk))) - fkt.rad(dw1_Wkst) + Alpha_wt2;
-			double Inv_Alphawt_Wkst_Temp = fkt.grad(fkt.Pow(3 * Match_Temp1, 1.0 / 3));
+			double halbwinkel = fkt.grad((Math.PI - 4 * ProfilverschiebungRohteil * Math.Tan(fkt.rad(Normaleingriffswinkel_Prk))) / (2 * z1_Prk));
+			double inv_alpha_k = Messkugeldurchmesser_Prk / (z1_Prk * Normalmodul_Prk * Math.Cos(fkt.rad(Normaleingriffswinkel_Prk))) - fkt.rad(halbwinkel) + invalphatt_prk;
+			double alpha_k_vorher = fkt.grad(fkt.Pow(3 * inv_alpha_k, 1.0 / 3));
 
-			double Alpha_wt2_Temp = 0;
-			double var4 = 1;
+			double alpha_k = 0;
+			double schritt = 1;
 			// Newton step for the pressure angle at the ball centre. It repeats until the step
 			// falls below 1e-6.
-			while (var4 > 0.000001)
+			while (schritt > 0.000001)
 			{
-				Alpha_wt2_Temp = ((-Math.Tan(fkt.rad(Inv_Alphawt_Wkst_Temp)) + fkt.rad(Inv_Alphawt_Wkst_Temp) + Match_Temp1) / (Math.Pow(Math.Tan(fkt.rad(Inv_Alphawt_Wkst_Temp)), 2)) + Inv_Alphawt_Wkst_Temp);
-				var4 = Math.Sqrt(Math.Pow((Alpha_wt2_Temp - Inv_Alphawt_Wkst_Temp), 2));
-				Inv_Alphawt_Wkst_Temp = Alpha_wt2_Temp;
+				alpha_k = ((-Math.Tan(fkt.rad(alpha_k_vorher)) + fkt.rad(alpha_k_vorher) + inv_alpha_k) / (Math.Pow(Math.Tan(fkt.rad(alpha_k_vorher)), 2)) + alpha_k_vorher);
+				schritt = Math.Sqrt(Math.Pow((alpha_k - alpha_k_vorher), 2));
+				alpha_k_vorher = alpha_k;
 			}
-			double dw1_Wkst2 = d0wkst / Math.Cos(fkt.rad(Alpha_wt2_Temp));
-			double Achsabstand_Wkst = 0;
+			double dk = d0wkst / Math.Cos(fkt.rad(alpha_k));
+			double MdK = 0;
 			if (z1_Prk % 2 == 0)
 			{
 				// Even tooth count: balls opposite each other. Odd count: reduced by cos(π/2z).
-				Achsabstand_Wkst = dw1_Wkst2 + Messkugeldurchmesser_Prk;
+				MdK = dk + Messkugeldurchmesser_Prk;
 			}
 			else
 			{
-				Achsabstand_Wkst = dw1_Wkst2 * Math.Cos(Math.PI / (2 * z1_Prk)) + Messkugeldurchmesser_Prk;
+				MdK = dk * Math.Cos(Math.PI / (2 * z1_Prk)) + Messkugeldurchmesser_Prk;
 			}
 			// Stock per flank from the excess shift: Δx·mn·sin αn. Example: x 0.30, target 0.25,
 			// mn 2, αn 20° gives 0.05·2·0.342 = 0.0342.
-			double Aufmass = (match - Soll_Prof_Wkst) * Math.Sin(fkt.rad(Normaleingriffswinkel_Prk)) * Normalmodul_Prk;
-			ProfilverschiebungRT = match;
+			double Aufmass = (ProfilverschiebungRohteil - Soll_Prof_Wkst) * Math.Sin(fkt.rad(Normaleingriffswinkel_Prk)) * Normalmodul_Prk;
+			ProfilverschiebungRT = ProfilverschiebungRohteil;
 
 			double Optimierungsoffset = 0;
 			if (WKS == 1)
@@ -560,7 +560,7 @@ namespace AdaptivHonen
 			else if (WKS == 2)
 				Optimierungsoffset = Struktur.eingabedaten.eWerkstueck.eToleranzen_FT.BSoffset;
 
-			Struktur.ausgabedaten.aWerkstueck.Kugelmass = Achsabstand_Wkst + Optimierungsoffset;
+			Struktur.ausgabedaten.aWerkstueck.Kugelmass = MdK + Optimierungsoffset;
 			Struktur.ausgabedaten.aWerkstueck.Aufmass = Aufmass;
 		}
 
@@ -577,37 +577,37 @@ namespace AdaptivHonen
 			double Messkugeldurchmesser_Prk = Struktur.eingabedaten.eWerkstueck.Messkugeldurchmesser;
 
 			double alphattemp_Prk = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Normaleingriffswinkel_Prk)) / Math.Cos(fkt.rad(Schraegungswinkel_Prk))));
-			double Alpha_wt2 = fkt.inv(alphattemp_Prk);
+			double invalphatt_prk = fkt.inv(alphattemp_Prk);
 
 			double d01_Prk = Normalmodul_Prk * z1_Prk / Math.Cos(fkt.rad(Schraegungswinkel_Prk));
-			double dw1_Prk = d01_Prk * Math.Cos(fkt.rad(alphattemp_Prk));
+			double db = d01_Prk * Math.Cos(fkt.rad(alphattemp_Prk));
 
-			double Match = fkt.grad((Math.PI - 4 * ProfXft * Math.Tan(fkt.rad(Normaleingriffswinkel_Prk))) / (2 * z1_Prk));
-			double Inv_Alphawt_Wkst = Messkugeldurchmesser_Prk / (z1_Prk * Normalmodul_Prk * Math.Cos(fkt.rad(Normaleingriffswinkel_Prk))) - fkt.rad(Match) + Alpha_wt2;
+			double halbwinkel = fkt.grad((Math.PI - 4 * ProfXft * Math.Tan(fkt.rad(Normaleingriffswinkel_Prk))) / (2 * z1_Prk));
+			double inv_alpha_k = Messkugeldurchmesser_Prk / (z1_Prk * Normalmodul_Prk * Math.Cos(fkt.rad(Normaleingriffswinkel_Prk))) - fkt.rad(halbwinkel) + invalphatt_prk;
 
-			double alphattemp2_Wkst = fkt.grad(fkt.Pow(3 * Inv_Alphawt_Wkst, 1.0 / 3));
-			double dw1_Wkst = 0;
+			double alpha_k_vorher = fkt.grad(fkt.Pow(3 * inv_alpha_k, 1.0 / 3));
+			double alpha_k = 0;
 
-			double var4 = 1;
-			while (var4 > 0.000001)
+			double schritt = 1;
+			while (schritt > 0.000001)
 			{
-				dw1_Wkst = (-Math.Tan(fkt.rad(alphattemp2_Wkst)) + fkt.rad(alphattemp2_Wkst) + Inv_Alphawt_Wkst) / (Math.Pow(Math.Tan(fkt.rad(alphattemp2_Wkst)), 2)) + alphattemp2_Wkst;
-				var4 = Math.Sqrt(Math.Pow((dw1_Wkst - alphattemp2_Wkst), 2));
-				alphattemp2_Wkst = dw1_Wkst;
+				alpha_k = (-Math.Tan(fkt.rad(alpha_k_vorher)) + fkt.rad(alpha_k_vorher) + inv_alpha_k) / (Math.Pow(Math.Tan(fkt.rad(alpha_k_vorher)), 2)) + alpha_k_vorher;
+				schritt = Math.Sqrt(Math.Pow((alpha_k - alpha_k_vorher), 2));
+				alpha_k_vorher = alpha_k;
 			}
 
-			double dw1_Wkst2 = dw1_Prk / Math.Cos(fkt.rad(dw1_Wkst));
-			double Achsabstand_Wkst = 0;
+			double dk = db / Math.Cos(fkt.rad(alpha_k));
+			double MdK = 0;
 
 			if (z1_Prk % 2 == 0)
 			{
-				Achsabstand_Wkst = dw1_Wkst2 + Messkugeldurchmesser_Prk;
+				MdK = dk + Messkugeldurchmesser_Prk;
 			}
 			else
 			{
-				Achsabstand_Wkst = dw1_Wkst2 * Math.Cos(Math.PI / (2 * z1_Prk)) + Messkugeldurchmesser_Prk;
+				MdK = dk * Math.Cos(Math.PI / (2 * z1_Prk)) + Messkugeldurchmesser_Prk;
 			}
-			return Achsabstand_Wkst;
+			return MdK;
 		}
 
 		/// <summary>
@@ -1355,9 +1355,9 @@ namespace AdaptivHonen
 			double d0 = Normalmodul * Zaehnezahl1 / Math.Cos(fkt.rad(Schraegungswinkel1));
 			double d01 = d0 * Math.Cos(fkt.rad(alphattemp1));
 
-			double var3 = 0;
-			double Inv_Alphawt = 0;
-			double Match5 = 0;
+			double alpha_k = 0;
+			double inv_alpha_k = 0;
+			double halbwinkel = 0;
 			if (WKS == 1)
 			{
 				if (betriebsart == 0)
@@ -1369,23 +1369,23 @@ namespace AdaptivHonen
 				else
 				{
 					if (Zaehnezahl1 % 2 == 0)
-						var3 = fkt.grad(fkt.ACos(d01 / (Zweikugelmass - Messkugeldurchmesser)));
+						alpha_k = fkt.grad(fkt.ACos(d01 / (Zweikugelmass - Messkugeldurchmesser)));
 					else
-						var3 = fkt.grad(fkt.ACos(d01 * Math.Cos(Math.PI / (2 * Zaehnezahl1)) / (Zweikugelmass - Messkugeldurchmesser)));
-					Inv_Alphawt = fkt.inv(var3);
-					Match5 = fkt.grad(Messkugeldurchmesser / (Zaehnezahl1 * Normalmodul * Math.Cos(fkt.rad(Normaleingriffswinkel))) + invalphatt1 - Inv_Alphawt);
-					Profilverschiebungfaktor_x1 = (Math.PI - 2 * Zaehnezahl1 * fkt.rad(Match5)) / (4 * Math.Tan(fkt.rad(Normaleingriffswinkel)));
+						alpha_k = fkt.grad(fkt.ACos(d01 * Math.Cos(Math.PI / (2 * Zaehnezahl1)) / (Zweikugelmass - Messkugeldurchmesser)));
+					inv_alpha_k = fkt.inv(alpha_k);
+					halbwinkel = fkt.grad(Messkugeldurchmesser / (Zaehnezahl1 * Normalmodul * Math.Cos(fkt.rad(Normaleingriffswinkel))) + invalphatt1 - inv_alpha_k);
+					Profilverschiebungfaktor_x1 = (Math.PI - 2 * Zaehnezahl1 * fkt.rad(halbwinkel)) / (4 * Math.Tan(fkt.rad(Normaleingriffswinkel)));
 				}
 			}
 			else if (WKS == 2)
 			{
 				if (Zaehnezahl1 % 2 == 0)
-					var3 = fkt.grad(fkt.ACos(d01 / (Zweikugelmass - Messkugeldurchmesser)));
+					alpha_k = fkt.grad(fkt.ACos(d01 / (Zweikugelmass - Messkugeldurchmesser)));
 				else
-					var3 = fkt.grad(fkt.ACos(d01 * Math.Cos(Math.PI / (2 * Zaehnezahl1)) / (Zweikugelmass - Messkugeldurchmesser)));
-				Inv_Alphawt = fkt.inv(var3);
-				Match5 = fkt.grad(Messkugeldurchmesser / (Zaehnezahl1 * Normalmodul * Math.Cos(fkt.rad(Normaleingriffswinkel))) + invalphatt1 - Inv_Alphawt);
-				Profilverschiebungfaktor_x1 = (Math.PI - 2 * Zaehnezahl1 * fkt.rad(Match5)) / (4 * Math.Tan(fkt.rad(Normaleingriffswinkel)));
+					alpha_k = fkt.grad(fkt.ACos(d01 * Math.Cos(Math.PI / (2 * Zaehnezahl1)) / (Zweikugelmass - Messkugeldurchmesser)));
+				inv_alpha_k = fkt.inv(alpha_k);
+				halbwinkel = fkt.grad(Messkugeldurchmesser / (Zaehnezahl1 * Normalmodul * Math.Cos(fkt.rad(Normaleingriffswinkel))) + invalphatt1 - inv_alpha_k);
+				Profilverschiebungfaktor_x1 = (Math.PI - 2 * Zaehnezahl1 * fkt.rad(halbwinkel)) / (4 * Math.Tan(fkt.rad(Normaleingriffswinkel)));
 			}
 
 			double betab1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(Normaleingriffswinkel)) / Math.Sin(fkt.rad(alphattemp1))));
@@ -1401,11 +1401,11 @@ namespace AdaptivHonen
 			//Iterieren
 			double Winkel = Normaleingriffswinkel - 0.5;
 			double alpha_wt2_honrad = 0;
-			var3 = 1;
+			double schritt = 1;
 			int count = 0;
 			// Newton on the zero-backlash involute equation. It starts at αn − 0.5°, ends below a
 			// step of 1e-5, and returns a default Ausgabe after 50000 steps.
-			while (Math.Abs(var3) > 0.00001)
+			while (Math.Abs(schritt) > 0.00001)
 			{
 				alpha_wt2_honrad = fkt.grad(fkt.ASin(Zaehnezahl1 * d01_honrad * Math.Sin(fkt.rad(Winkel)) / (Zaehnezahl2 * d01)));
 				double funktion = Zaehnezahl1 * (Math.Tan(fkt.rad(Winkel)) - fkt.rad(Winkel)) + Zaehnezahl2 * (Math.Tan(fkt.rad(alpha_wt2_honrad)) - fkt.rad(alpha_wt2_honrad)) - ((Zahndicke1 + Zahndicke2) / (Normalmodul * Math.Cos(fkt.rad(Normaleingriffswinkel))) - Math.PI);
@@ -1413,7 +1413,7 @@ namespace AdaptivHonen
 				double ableitungSin = Zaehnezahl1 * d01_honrad * Math.Sin(fkt.rad(Winkel)) / (Zaehnezahl2 * d01);
 				double ableitung = Zaehnezahl1 * Math.Pow(Math.Tan(fkt.rad(Winkel)), 2) + Zaehnezahl2 * ((1 + Math.Pow(Math.Tan(fkt.rad(alpha_wt2_honrad)), 2)) * ableitungCos / Math.Sqrt(1 - Math.Pow(ableitungSin, 2)) - ableitungCos / Math.Sqrt(1 - Math.Pow(ableitungSin, 2)));
 				double WinkelNeu = Winkel - funktion / ableitung;
-				var3 = WinkelNeu - Winkel;
+				schritt = WinkelNeu - Winkel;
 				Winkel = WinkelNeu;
 
 				count++;
