@@ -663,12 +663,12 @@ namespace AdaptivHonen
 			double ABR_Schraegungswinkel_Beta1 = eingaben.ABR_Schraegungswinkel_Beta1;
 			int HR_Zaehnezahl_z2 = eingaben.HR_Zaehnezahl_z2;
 
-			double alphattemp1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_alphan)) / Math.Cos(fkt.rad(ABR_Schraegungswinkel_Beta1))));
-			double Inv_Alphat1 = fkt.inv(alphattemp1);
+			double alphat1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_alphan)) / Math.Cos(fkt.rad(ABR_Schraegungswinkel_Beta1))));
+			double Inv_Alphat1 = fkt.inv(alphat1);
 			double d01_ = normalmodul_mn * ABR_Zaehnezahl_z1 / Math.Cos(fkt.rad(ABR_Schraegungswinkel_Beta1));
-			double d01 = d01_ * Math.Cos(fkt.rad(alphattemp1));
-			double alphat1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_alphan)) / Math.Sin(fkt.rad(alphattemp1))));
-			double Match1 = d01 * ((Math.PI + 4 * ABR_Profilverschiebung_x1 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan))) / (2 * ABR_Zaehnezahl_z1) + Inv_Alphat1) * Math.Cos(fkt.rad(alphat1));
+			double d01 = d01_ * Math.Cos(fkt.rad(alphat1));
+			double betab1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_alphan)) / Math.Sin(fkt.rad(alphat1))));
+			double Zahndicke_ABR = d01 * ((Math.PI + 4 * ABR_Profilverschiebung_x1 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan))) / (2 * ABR_Zaehnezahl_z1) + Inv_Alphat1) * Math.Cos(fkt.rad(betab1));
 
 			double dAlpha_wt2 = 1;
 			double dBeta2 = 1;
@@ -676,9 +676,9 @@ namespace AdaptivHonen
 
 			// Start half a degree below αn; a negative dresser tooth count starts half a degree
 			// above.
-			double alphatt2_temp = normaleingriffswinkel_alphan - 0.5;
+			double Alpha_wt2 = normaleingriffswinkel_alphan - 0.5;
 			if (ABR_Zaehnezahl_z1 < 0)
-				alphatt2_temp += 1;
+				Alpha_wt2 += 1;
 			double HR_Schraegungswinkel_Beta2 = achskreuzwinkel_sigmaA - ABR_Schraegungswinkel_Beta1;
 			// With fixestartwerte the ring helix starts at 10° with the sign opposite to the
 			// dresser helix, instead of at Σ − β1.
@@ -693,19 +693,19 @@ namespace AdaptivHonen
 			int zähler = 0;
 			while (Math.Abs(dAlpha_wt2) > 0.000001 || Math.Abs(dBeta2) > 0.000001)
 			{
-				double f1 = F1(alphatt2_temp, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA);
-				double f2 = F2(alphatt2_temp, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphattemp1, achsabstand_aw);
+				double f1 = F1(Alpha_wt2, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphat1, achskreuzwinkel_sigmaA);
+				double f2 = F2(Alpha_wt2, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphat1, achsabstand_aw);
 
-				double dF1dalphawt2 = (F1(alphatt2_temp + Alpha_wt2_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt2_korrekturfaktor;
-				double dF1dbeta2 = (F1(alphatt2_temp, HR_Schraegungswinkel_Beta2 + Alpha_wt2_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt2_korrekturfaktor;
-				double dF2dalphawt2 = (F2(alphatt2_temp + Alpha_wt2_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphattemp1, achsabstand_aw) - f2) / Alpha_wt2_korrekturfaktor;
-				double dF2dbeta2 = (F2(alphatt2_temp, HR_Schraegungswinkel_Beta2 + Alpha_wt2_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphattemp1, achsabstand_aw) - f2) / Alpha_wt2_korrekturfaktor;
+				double dF1dalphawt2 = (F1(Alpha_wt2 + Alpha_wt2_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphat1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt2_korrekturfaktor;
+				double dF1dbeta2 = (F1(Alpha_wt2, HR_Schraegungswinkel_Beta2 + Alpha_wt2_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphat1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt2_korrekturfaktor;
+				double dF2dalphawt2 = (F2(Alpha_wt2 + Alpha_wt2_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphat1, achsabstand_aw) - f2) / Alpha_wt2_korrekturfaktor;
+				double dF2dbeta2 = (F2(Alpha_wt2, HR_Schraegungswinkel_Beta2 + Alpha_wt2_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphat1, achsabstand_aw) - f2) / Alpha_wt2_korrekturfaktor;
 
 				// Cramer's rule for the 2×2 system J·(dα, dβ) = −(f1, f2).
 				dBeta2 = (dF2dalphawt2 * f1 - dF1dalphawt2 * f2) / (dF2dbeta2 * dF1dalphawt2 - dF2dalphawt2 * dF1dbeta2);
 				dAlpha_wt2 = -((f1 + dF1dbeta2 * dBeta2) / dF1dalphawt2);
 
-				alphatt2_temp = alphatt2_temp + dAlpha_wt2;
+				Alpha_wt2 = Alpha_wt2 + dAlpha_wt2;
 				HR_Schraegungswinkel_Beta2 = HR_Schraegungswinkel_Beta2 + dBeta2;
 
 				zähler++;
@@ -720,14 +720,14 @@ namespace AdaptivHonen
 			double db2 = normalmodul_mn * HR_Zaehnezahl_z2 / Math.Cos(fkt.rad(HR_Schraegungswinkel_Beta2)) * Math.Cos(fkt.rad(alphat2));
 			double betab2 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_alphan)) / Math.Sin(fkt.rad(alphat2))));
 
-			double alphawt1 = fkt.grad(fkt.ASin(HR_Zaehnezahl_z2 * d01 * Math.Sin(fkt.rad(alphatt2_temp)) / (ABR_Zaehnezahl_z1 * db2)));
+			double alphawt1 = fkt.grad(fkt.ASin(HR_Zaehnezahl_z2 * d01 * Math.Sin(fkt.rad(Alpha_wt2)) / (ABR_Zaehnezahl_z1 * db2)));
 			double Inv_Alphawt1 = fkt.inv(alphawt1);
-			double Inv_Alphawt2 = fkt.inv(alphatt2_temp);
+			double Inv_Alphawt2 = fkt.inv(Alpha_wt2);
 
 			// Zero backlash requires (z2·inv αwt2 + z1·inv αwt1 + π)·mn·cos αn to equal the sum of
 			// both base tooth thicknesses. This solves that for the ring's shift.
-			double HR_Profilverschiebung_x2 = ((((HR_Zaehnezahl_z2 * Inv_Alphawt2 + ABR_Zaehnezahl_z1 * Inv_Alphawt1 + Math.PI) * normalmodul_mn * Math.Cos(fkt.rad(normaleingriffswinkel_alphan)) - Match1) / (db2 * Math.Cos(fkt.rad(betab2))) - Inv_Alphat2) * 2 * HR_Zaehnezahl_z2 - Math.PI) / (4 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan)));
-			double dw1 = d01_ * Math.Cos(fkt.rad(alphattemp1)) / Math.Cos(fkt.rad(alphawt1));
+			double HR_Profilverschiebung_x2 = ((((HR_Zaehnezahl_z2 * Inv_Alphawt2 + ABR_Zaehnezahl_z1 * Inv_Alphawt1 + Math.PI) * normalmodul_mn * Math.Cos(fkt.rad(normaleingriffswinkel_alphan)) - Zahndicke_ABR) / (db2 * Math.Cos(fkt.rad(betab2))) - Inv_Alphat2) * 2 * HR_Zaehnezahl_z2 - Math.PI) / (4 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan)));
+			double dw1 = d01_ * Math.Cos(fkt.rad(alphat1)) / Math.Cos(fkt.rad(alphawt1));
 
 			return new AbrichterHonradT1.Ausgabe(HR_Profilverschiebung_x2, HR_Schraegungswinkel_Beta2, dw1);
 		}
@@ -748,17 +748,17 @@ namespace AdaptivHonen
 			int HR_Zaehnezahl_z2 = eingaben.HR_Zaehnezahl_z2;
 			double HR_Profilverschiebung_x2 = eingaben.HR_Profilverschiebung_x2;
 
-			double alphattemp1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_alphan)) / Math.Cos(fkt.rad(ABR_Schraegungswinkel_Beta1))));
-			double Inv_Alphat1 = fkt.inv(alphattemp1);
+			double alphat1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_alphan)) / Math.Cos(fkt.rad(ABR_Schraegungswinkel_Beta1))));
+			double Inv_Alphat1 = fkt.inv(alphat1);
 			double d01_ = normalmodul_mn * ABR_Zaehnezahl_z1 / Math.Cos(fkt.rad(ABR_Schraegungswinkel_Beta1));
-			double d01 = d01_ * Math.Cos(fkt.rad(alphattemp1));  // d01 = Grundkreisdurchmesser ABR
-			double betab1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_alphan)) / Math.Sin(fkt.rad(alphattemp1))));
+			double d01 = d01_ * Math.Cos(fkt.rad(alphat1));  // d01 = Grundkreisdurchmesser ABR
+			double betab1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_alphan)) / Math.Sin(fkt.rad(alphat1))));
 
 			double dAlpha_wt2 = 1;
 			double dBeta2 = 1;
 			double Alpha_wt2_korrekturfaktor = 0.1;
 
-			double alphatt2_temp = normaleingriffswinkel_alphan - 0.5;
+			double Alpha_wt2 = normaleingriffswinkel_alphan - 0.5;
 			double HR_Schraegungswinkel_Beta2 = achskreuzwinkel_sigmaA - ABR_Schraegungswinkel_Beta1;
 			if (fixestartwerte)
 			{
@@ -772,18 +772,18 @@ namespace AdaptivHonen
 			int zähler = 0;
 			while (Math.Abs(dAlpha_wt2) > 0.000001 || Math.Abs(dBeta2) > 0.000001)
 			{
-				double f1 = F1(alphatt2_temp, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA);
-				double f2 = F2(alphatt2_temp, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphattemp1, achsabstand_aw);
+				double f1 = F1(Alpha_wt2, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphat1, achskreuzwinkel_sigmaA);
+				double f2 = F2(Alpha_wt2, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphat1, achsabstand_aw);
 
-				double dF1dalphawt2 = (F1(alphatt2_temp + Alpha_wt2_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt2_korrekturfaktor;
-				double dF1dbeta2 = (F1(alphatt2_temp, HR_Schraegungswinkel_Beta2 + Alpha_wt2_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt2_korrekturfaktor;
-				double dF2dalphawt2 = (F2(alphatt2_temp + Alpha_wt2_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphattemp1, achsabstand_aw) - f2) / Alpha_wt2_korrekturfaktor;
-				double dF2dbeta2 = (F2(alphatt2_temp, HR_Schraegungswinkel_Beta2 + Alpha_wt2_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphattemp1, achsabstand_aw) - f2) / Alpha_wt2_korrekturfaktor;
+				double dF1dalphawt2 = (F1(Alpha_wt2 + Alpha_wt2_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphat1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt2_korrekturfaktor;
+				double dF1dbeta2 = (F1(Alpha_wt2, HR_Schraegungswinkel_Beta2 + Alpha_wt2_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphat1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt2_korrekturfaktor;
+				double dF2dalphawt2 = (F2(Alpha_wt2 + Alpha_wt2_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphat1, achsabstand_aw) - f2) / Alpha_wt2_korrekturfaktor;
+				double dF2dbeta2 = (F2(Alpha_wt2, HR_Schraegungswinkel_Beta2 + Alpha_wt2_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, ABR_Zaehnezahl_z1, alphat1, achsabstand_aw) - f2) / Alpha_wt2_korrekturfaktor;
 
 				dBeta2 = (dF2dalphawt2 * f1 - dF1dalphawt2 * f2) / (dF2dbeta2 * dF1dalphawt2 - dF2dalphawt2 * dF1dbeta2);
 				dAlpha_wt2 = -((f1 + dF1dbeta2 * dBeta2) / dF1dalphawt2);
 
-				alphatt2_temp = alphatt2_temp + dAlpha_wt2;
+				Alpha_wt2 = Alpha_wt2 + dAlpha_wt2;
 				HR_Schraegungswinkel_Beta2 = HR_Schraegungswinkel_Beta2 + dBeta2;
 
 				zähler++;
@@ -798,9 +798,9 @@ namespace AdaptivHonen
 			double db2 = normalmodul_mn * HR_Zaehnezahl_z2 / Math.Cos(fkt.rad(HR_Schraegungswinkel_Beta2)) * Math.Cos(fkt.rad(alphat2));
 			double betab2 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_alphan)) / Math.Sin(fkt.rad(alphat2))));
 
-			double alphawt1 = fkt.grad(fkt.ASin(HR_Zaehnezahl_z2 * d01 * Math.Sin(fkt.rad(alphatt2_temp)) / (ABR_Zaehnezahl_z1 * db2)));
+			double alphawt1 = fkt.grad(fkt.ASin(HR_Zaehnezahl_z2 * d01 * Math.Sin(fkt.rad(Alpha_wt2)) / (ABR_Zaehnezahl_z1 * db2)));
 			double Inv_Alphawt1 = fkt.inv(alphawt1);
-			double Inv_Alphawt2 = fkt.inv(alphatt2_temp);
+			double Inv_Alphawt2 = fkt.inv(Alpha_wt2);
 
 			double Zahndicke_HR = db2 * ((Math.PI + 4 * HR_Profilverschiebung_x2 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan))) / (2 * HR_Zaehnezahl_z2) + Inv_Alphat2) * Math.Cos(fkt.rad(betab2));
 			double ABR_Profilverschiebung_x1 = ((((HR_Zaehnezahl_z2 * Inv_Alphawt2 + ABR_Zaehnezahl_z1 * Inv_Alphawt1 + Math.PI) * normalmodul_mn * Math.Cos(fkt.rad(normaleingriffswinkel_alphan)) - Zahndicke_HR) / (d01 * Math.Cos(fkt.rad(betab1))) - Inv_Alphat1) * 2 * ABR_Zaehnezahl_z1 - Math.PI) / (4 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan)));
@@ -826,13 +826,13 @@ namespace AdaptivHonen
 			int HR_Zaehnezahl_z2 = eingaben.HR_Zaehnezahl_z2;
 			double HR_Profilverschiebung_x2 = eingaben.HR_Profilverschiebung_x2;
 
-			double alphattemp1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_alphan)) / Math.Cos(fkt.rad(ABR_Schraegungswinkel_Beta1))));
-			double Inv_Alphat1 = fkt.inv(alphattemp1);
+			double alphat1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_alphan)) / Math.Cos(fkt.rad(ABR_Schraegungswinkel_Beta1))));
+			double Inv_Alphat1 = fkt.inv(alphat1);
 			double d01_ = normalmodul_mn * ABR_Zaehnezahl_z1 / Math.Cos(fkt.rad(ABR_Schraegungswinkel_Beta1));
-			double d01 = d01_ * Math.Cos(fkt.rad(alphattemp1));
-			double alphat1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_alphan)) / Math.Sin(fkt.rad(alphattemp1))));
+			double d01 = d01_ * Math.Cos(fkt.rad(alphat1));
+			double betab1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_alphan)) / Math.Sin(fkt.rad(alphat1))));
 
-			double Match1 = d01 * ((Math.PI + 4 * ABR_Profilverschiebung_x1 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan))) / (2 * ABR_Zaehnezahl_z1) + Inv_Alphat1) * Math.Cos(fkt.rad(alphat1));
+			double Zahndicke_ABR = d01 * ((Math.PI + 4 * ABR_Profilverschiebung_x1 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan))) / (2 * ABR_Zaehnezahl_z1) + Inv_Alphat1) * Math.Cos(fkt.rad(betab1));
 
 			double dAlpha_wt1 = 1;
 			double dBeta2 = 1;
@@ -843,13 +843,13 @@ namespace AdaptivHonen
 			int zähler = 0;
 			while (Math.Abs(dAlpha_wt1) > 0.000001 || Math.Abs(dBeta2) > 0.000001)
 			{
-				double f1 = F1_T2(Alpha_wt1, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA);
-				double f2 = F2_T2(Alpha_wt1, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, Match1, HR_Profilverschiebung_x2);
+				double f1 = F1_T2(Alpha_wt1, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphat1, achskreuzwinkel_sigmaA);
+				double f2 = F2_T2(Alpha_wt1, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, Zahndicke_ABR, HR_Profilverschiebung_x2);
 
-				double dF1dalphawt1 = (F1_T2(Alpha_wt1 + Alpha_wt1_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt1_korrekturfaktor;
-				double dF1dbeta2 = (F1_T2(Alpha_wt1, HR_Schraegungswinkel_Beta2 + Alpha_wt1_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt1_korrekturfaktor;
-				double dF2dalphawt1 = (F2_T2(Alpha_wt1 + Alpha_wt1_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, Match1, HR_Profilverschiebung_x2) - f2) / Alpha_wt1_korrekturfaktor;
-				double dF2dbeta2 = (F2_T2(Alpha_wt1, HR_Schraegungswinkel_Beta2 + Alpha_wt1_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, Match1, HR_Profilverschiebung_x2) - f2) / Alpha_wt1_korrekturfaktor;
+				double dF1dalphawt1 = (F1_T2(Alpha_wt1 + Alpha_wt1_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphat1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt1_korrekturfaktor;
+				double dF1dbeta2 = (F1_T2(Alpha_wt1, HR_Schraegungswinkel_Beta2 + Alpha_wt1_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, ABR_Schraegungswinkel_Beta1, alphat1, achskreuzwinkel_sigmaA) - f1) / Alpha_wt1_korrekturfaktor;
+				double dF2dalphawt1 = (F2_T2(Alpha_wt1 + Alpha_wt1_korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, Zahndicke_ABR, HR_Profilverschiebung_x2) - f2) / Alpha_wt1_korrekturfaktor;
+				double dF2dbeta2 = (F2_T2(Alpha_wt1, HR_Schraegungswinkel_Beta2 + Alpha_wt1_korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, ABR_Zaehnezahl_z1, Zahndicke_ABR, HR_Profilverschiebung_x2) - f2) / Alpha_wt1_korrekturfaktor;
 
 				dBeta2 = (dF2dalphawt1 * f1 - dF1dalphawt1 * f2) / (dF2dbeta2 * dF1dalphawt1 - dF2dalphawt1 * dF1dbeta2);
 				dAlpha_wt1 = -((f1 + dF1dbeta2 * dBeta2) / dF1dalphawt1);
@@ -866,7 +866,7 @@ namespace AdaptivHonen
 			double db2 = d02 * Math.Cos(fkt.rad(alphat2));
 			double alphawt2 = fkt.grad(fkt.ASin(ABR_Zaehnezahl_z1 * db2 * Math.Sin(fkt.rad(Alpha_wt1)) / (HR_Zaehnezahl_z2 * d01)));
 
-			double dw1 = d01_ * Math.Cos(fkt.rad(alphattemp1)) / Math.Cos(fkt.rad(Alpha_wt1));
+			double dw1 = d01_ * Math.Cos(fkt.rad(alphat1)) / Math.Cos(fkt.rad(Alpha_wt1));
 			double dw2 = d02 * Math.Cos(fkt.rad(alphat2)) / Math.Cos(fkt.rad(alphawt2));
 
 			achsabstand_a = (dw1 + dw2) * 0.5;
@@ -1181,34 +1181,34 @@ namespace AdaptivHonen
 			double WKS_Schraegungswinkel_Beta1 = Struktur.eingabedaten.eWerkstueck.Schraegungswinkel;
 			int HR_Zaehnezahl_z2 = Struktur.eingabedaten.eWerkzeug.Zaehnezahl;
 
-			double alphattemp1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_alphan)) / Math.Cos(fkt.rad(WKS_Schraegungswinkel_Beta1))));
-			double Inv_Alphat1 = fkt.inv(alphattemp1);
+			double alphat1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_alphan)) / Math.Cos(fkt.rad(WKS_Schraegungswinkel_Beta1))));
+			double Inv_Alphat1 = fkt.inv(alphat1);
 			double d01_ = normalmodul_mn * WKS_Zaehnezahl_z1 / Math.Cos(fkt.rad(WKS_Schraegungswinkel_Beta1));
-			double d01 = d01_ * Math.Cos(fkt.rad(alphattemp1));
-			double alphat1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_alphan)) / Math.Sin(fkt.rad(alphattemp1))));
-			double Match1 = d01 * ((Math.PI + 4 * WKS_Profilverschiebung_x1 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan))) / (2 * WKS_Zaehnezahl_z1) + Inv_Alphat1) * Math.Cos(fkt.rad(alphat1));
+			double d01 = d01_ * Math.Cos(fkt.rad(alphat1));
+			double betab1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_alphan)) / Math.Sin(fkt.rad(alphat1))));
+			double Zahndicke_WKS = d01 * ((Math.PI + 4 * WKS_Profilverschiebung_x1 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan))) / (2 * WKS_Zaehnezahl_z1) + Inv_Alphat1) * Math.Cos(fkt.rad(betab1));
 
 			double dAlpha_wt2 = 1;
 			double dBeta2 = 1;
 			double korrekturfaktor = 0.1;
-			double alphatt2_temp = normaleingriffswinkel_alphan - 0.5;
+			double Alpha_wt2 = normaleingriffswinkel_alphan - 0.5;
 			double HR_Schraegungswinkel_Beta2 = -10;
 
 			int zähler = 0;
 			while (Math.Abs(dAlpha_wt2) > 0.000001 || Math.Abs(dBeta2) > 0.000001)
 			{
-				double f1 = F1(alphatt2_temp, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, WKS_Zaehnezahl_z1, WKS_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigma);
-				double f2 = F2(alphatt2_temp, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, WKS_Zaehnezahl_z1, alphattemp1, achsabstand_aw);
+				double f1 = F1(Alpha_wt2, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, WKS_Zaehnezahl_z1, WKS_Schraegungswinkel_Beta1, alphat1, achskreuzwinkel_sigma);
+				double f2 = F2(Alpha_wt2, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, WKS_Zaehnezahl_z1, alphat1, achsabstand_aw);
 
-				double dF1dalphawt2 = (F1(alphatt2_temp + korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, WKS_Zaehnezahl_z1, WKS_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigma) - f1) / korrekturfaktor;
-				double dF1dbeta2 = (F1(alphatt2_temp, HR_Schraegungswinkel_Beta2 + korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, WKS_Zaehnezahl_z1, WKS_Schraegungswinkel_Beta1, alphattemp1, achskreuzwinkel_sigma) - f1) / korrekturfaktor;
-				double dF2dalphawt2 = (F2(alphatt2_temp + korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, WKS_Zaehnezahl_z1, alphattemp1, achsabstand_aw) - f2) / korrekturfaktor;
-				double dF2dbeta2 = (F2(alphatt2_temp, HR_Schraegungswinkel_Beta2 + korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, WKS_Zaehnezahl_z1, alphattemp1, achsabstand_aw) - f2) / korrekturfaktor;
+				double dF1dalphawt2 = (F1(Alpha_wt2 + korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, WKS_Zaehnezahl_z1, WKS_Schraegungswinkel_Beta1, alphat1, achskreuzwinkel_sigma) - f1) / korrekturfaktor;
+				double dF1dbeta2 = (F1(Alpha_wt2, HR_Schraegungswinkel_Beta2 + korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, WKS_Zaehnezahl_z1, WKS_Schraegungswinkel_Beta1, alphat1, achskreuzwinkel_sigma) - f1) / korrekturfaktor;
+				double dF2dalphawt2 = (F2(Alpha_wt2 + korrekturfaktor, HR_Schraegungswinkel_Beta2, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, WKS_Zaehnezahl_z1, alphat1, achsabstand_aw) - f2) / korrekturfaktor;
+				double dF2dbeta2 = (F2(Alpha_wt2, HR_Schraegungswinkel_Beta2 + korrekturfaktor, HR_Zaehnezahl_z2, normaleingriffswinkel_alphan, normalmodul_mn, d01, d01_, WKS_Zaehnezahl_z1, alphat1, achsabstand_aw) - f2) / korrekturfaktor;
 
 				dBeta2 = (dF2dalphawt2 * f1 - dF1dalphawt2 * f2) / (dF2dbeta2 * dF1dalphawt2 - dF2dalphawt2 * dF1dbeta2);
 				dAlpha_wt2 = -((f1 + dF1dbeta2 * dBeta2) / dF1dalphawt2);
 
-				alphatt2_temp += dAlpha_wt2;
+				Alpha_wt2 += dAlpha_wt2;
 				HR_Schraegungswinkel_Beta2 += dBeta2;
 
 				if (zähler > 300000)
@@ -1220,11 +1220,11 @@ namespace AdaptivHonen
 			double Inv_Alphat2 = fkt.inv(alphat2);
 			double db2 = normalmodul_mn * HR_Zaehnezahl_z2 / Math.Cos(fkt.rad(HR_Schraegungswinkel_Beta2)) * Math.Cos(fkt.rad(alphat2));
 			double betab2 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_alphan)) / Math.Sin(fkt.rad(alphat2))));
-			double alphawt1 = fkt.grad(fkt.ASin(HR_Zaehnezahl_z2 * d01 * Math.Sin(fkt.rad(alphatt2_temp)) / (WKS_Zaehnezahl_z1 * db2)));
+			double alphawt1 = fkt.grad(fkt.ASin(HR_Zaehnezahl_z2 * d01 * Math.Sin(fkt.rad(Alpha_wt2)) / (WKS_Zaehnezahl_z1 * db2)));
 			double Inv_Alphawt1 = fkt.inv(alphawt1);
-			double Inv_Alphawt2 = fkt.inv(alphatt2_temp);
+			double Inv_Alphawt2 = fkt.inv(Alpha_wt2);
 
-			double HR_Profilverschiebung_x2 = ((((HR_Zaehnezahl_z2 * Inv_Alphawt2 + WKS_Zaehnezahl_z1 * Inv_Alphawt1 + Math.PI) * normalmodul_mn * Math.Cos(fkt.rad(normaleingriffswinkel_alphan)) - Match1) / (db2 * Math.Cos(fkt.rad(betab2))) - Inv_Alphat2) * 2 * HR_Zaehnezahl_z2 - Math.PI) / (4 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan)));
+			double HR_Profilverschiebung_x2 = ((((HR_Zaehnezahl_z2 * Inv_Alphawt2 + WKS_Zaehnezahl_z1 * Inv_Alphawt1 + Math.PI) * normalmodul_mn * Math.Cos(fkt.rad(normaleingriffswinkel_alphan)) - Zahndicke_WKS) / (db2 * Math.Cos(fkt.rad(betab2))) - Inv_Alphat2) * 2 * HR_Zaehnezahl_z2 - Math.PI) / (4 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan)));
 
 			Struktur.ausgabedaten.aWerkzeug.Profilverschiebung = HR_Profilverschiebung_x2;
 			Struktur.ausgabedaten.aWerkzeug.Schraegungswinkel = HR_Schraegungswinkel_Beta2;
@@ -1350,10 +1350,10 @@ namespace AdaptivHonen
 			double Schraegungswinkel2 = eingabe.HR_Schraegungswinkel_Beta2;
 			double Profilverschiebungfaktor_x2_honrad = eingabe.HR_Profilverschiebung_x2;
 
-			double alphattemp1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Normaleingriffswinkel)) / Math.Cos(fkt.rad(Schraegungswinkel1))));
-			double invalphatt1 = fkt.inv(alphattemp1);
+			double alphat1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Normaleingriffswinkel)) / Math.Cos(fkt.rad(Schraegungswinkel1))));
+			double invalphatt1 = fkt.inv(alphat1);
 			double d0 = Normalmodul * Zaehnezahl1 / Math.Cos(fkt.rad(Schraegungswinkel1));
-			double d01 = d0 * Math.Cos(fkt.rad(alphattemp1));
+			double d01 = d0 * Math.Cos(fkt.rad(alphat1));
 
 			double alpha_k = 0;
 			double inv_alpha_k = 0;
@@ -1388,7 +1388,7 @@ namespace AdaptivHonen
 				Profilverschiebungfaktor_x1 = (Math.PI - 2 * Zaehnezahl1 * fkt.rad(halbwinkel)) / (4 * Math.Tan(fkt.rad(Normaleingriffswinkel)));
 			}
 
-			double betab1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(Normaleingriffswinkel)) / Math.Sin(fkt.rad(alphattemp1))));
+			double betab1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(Normaleingriffswinkel)) / Math.Sin(fkt.rad(alphat1))));
 			double Zahndicke1 = d01 * ((Math.PI + 4 * Profilverschiebungfaktor_x1 * Math.Tan(fkt.rad(Normaleingriffswinkel))) / (2 * Zaehnezahl1) + invalphatt1) * Math.Cos(fkt.rad(betab1));
 
 			double alpha_t2_honrad = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Normaleingriffswinkel)) / Math.Cos(fkt.rad(Schraegungswinkel2))));
@@ -1424,7 +1424,7 @@ namespace AdaptivHonen
 			}
 
 			alpha_wt2_honrad = fkt.grad(fkt.ASin(Zaehnezahl1 * d01_honrad * Math.Sin(fkt.rad(Winkel)) / (Zaehnezahl2 * d01)));
-			double dw1 = d0 * Math.Cos(fkt.rad(alphattemp1)) / Math.Cos(fkt.rad(Winkel));
+			double dw1 = d0 * Math.Cos(fkt.rad(alphat1)) / Math.Cos(fkt.rad(Winkel));
 			double dw2 = d0_honrad * Math.Cos(fkt.rad(alpha_t2_honrad)) / Math.Cos(fkt.rad(alpha_wt2_honrad));
 			Achsabstand_aw = (dw1 + dw2) * 0.5;
 			double beta_w1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Schraegungswinkel1)) * dw1 / d0));
