@@ -898,61 +898,61 @@ namespace AdaptivHonen
 			double d01_ = normalmodul_mn * RAD1_Zaehnezahl_z / Math.Cos(fkt.rad(RAD1_Schraegungswinkel_Beta));
 			double alphat1 = fkt.grad(Math.Atan(Math.Tan(fkt.rad(normaleingriffswinkel_alphan)) / Math.Cos(fkt.rad(RAD1_Schraegungswinkel_Beta))));
 			double d01 = d01_ * Math.Cos(fkt.rad(alphat1));
-			double alphattemp1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_alphan)) / Math.Sin(fkt.rad(alphat1))));
-			double d0 = normalmodul_mn * Math.PI * Math.Cos(fkt.rad(normaleingriffswinkel_alphan)) / Math.Cos(fkt.rad(alphattemp1));
+			double betab1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_alphan)) / Math.Sin(fkt.rad(alphat1))));
+			double pb = normalmodul_mn * Math.PI * Math.Cos(fkt.rad(normaleingriffswinkel_alphan)) / Math.Cos(fkt.rad(betab1));
 
-			double var1wkst = fkt.grad(Math.Acos(d01 / RAD1_Fussnutzkreis_dNf));
-			double var2wkst = fkt.grad(Math.Acos(d01 / RAD1_Kopfnutzkreisdurchmesser_dNa));
+			double alpha_Nf = fkt.grad(Math.Acos(d01 / RAD1_Fussnutzkreis_dNf));
+			double alpha_Na = fkt.grad(Math.Acos(d01 / RAD1_Kopfnutzkreisdurchmesser_dNa));
 
-			// Roll length between dNf and dNa divided by the base pitch d0. ΔHα over this ratio is
+			// Roll length between dNf and dNa divided by the base pitch pb. ΔHα over this ratio is
 			// the change of the base pitch.
-			double temp3wkst = (Math.Tan(fkt.rad(var2wkst)) - Math.Tan(fkt.rad(var1wkst))) * d01 * 0.5 / d0;
-			double Temp3 = (profilkorrektur) / (temp3wkst);
-			double Temp4 = d0 + (Temp3);
-			double Alpha_phi = fkt.grad(Math.Acos(Temp4 * Math.Cos(fkt.rad(RAD1_Schraegungswinkel_Beta)) / (normalmodul_mn * Math.PI)));
+			double Rollverhaeltnis = (Math.Tan(fkt.rad(alpha_Na)) - Math.Tan(fkt.rad(alpha_Nf))) * d01 * 0.5 / pb;
+			double delta_pb = (profilkorrektur) / (Rollverhaeltnis);
+			double pb_korr = pb + (delta_pb);
+			double Alpha_phi = fkt.grad(Math.Acos(pb_korr * Math.Cos(fkt.rad(RAD1_Schraegungswinkel_Beta)) / (normalmodul_mn * Math.PI)));
 			double Beta_a = fkt.grad(Math.Atan(Math.Tan(fkt.rad(RAD1_Schraegungswinkel_Beta)) * Math.Cos(fkt.rad(Alpha_phi))));
-			double test = (Temp4 * Math.Cos(fkt.rad(Beta_a)));
-			double phi_0 = fkt.grad(Math.Acos(test / (Math.PI * normalmodul_mn)));
+			double pbn_korr = (pb_korr * Math.Cos(fkt.rad(Beta_a)));
+			double phi_0 = fkt.grad(Math.Acos(pbn_korr / (Math.PI * normalmodul_mn)));
 			double Alpha_0 = fkt.grad(Math.Atan(Math.Tan(fkt.rad(phi_0)) / Math.Cos(fkt.rad(RAD1_Schraegungswinkel_Beta))));
 			double inv_alpha0 = fkt.inv(Alpha_0);
-			double Match_RadVermoegen = d01_ * Math.Cos(fkt.rad(Alpha_0));
-			double Match2;
+			double db1_korr = d01_ * Math.Cos(fkt.rad(Alpha_0));
+			double alpha_k;
 			if (RAD1_Zaehnezahl_z % 2 == 0)
-				Match2 = Math.Acos(Match_RadVermoegen / (RAD1_Kugelmass_MdK - RAD1_Kugeldurchmesser_Dm)) * 180 / Math.PI;
+				alpha_k = Math.Acos(db1_korr / (RAD1_Kugelmass_MdK - RAD1_Kugeldurchmesser_Dm)) * 180 / Math.PI;
 			else
-				Match2 = Math.Acos(Match_RadVermoegen * Math.Cos(Math.PI / (2 * RAD1_Zaehnezahl_z)) / (RAD1_Kugelmass_MdK - RAD1_Kugeldurchmesser_Dm)) * 180 / Math.PI;
+				alpha_k = Math.Acos(db1_korr * Math.Cos(Math.PI / (2 * RAD1_Zaehnezahl_z)) / (RAD1_Kugelmass_MdK - RAD1_Kugeldurchmesser_Dm)) * 180 / Math.PI;
 
-			double Inv_Alphat2 = fkt.inv(Match2);
-			double Match5 = fkt.grad(RAD1_Kugeldurchmesser_Dm / (RAD1_Zaehnezahl_z * normalmodul_mn * Math.Cos(fkt.rad(phi_0))) + inv_alpha0 - Inv_Alphat2);
-			double Temp7 = (Math.PI - 2 * RAD1_Zaehnezahl_z * fkt.rad(Match5)) / (4 * Math.Tan(fkt.rad(phi_0)));
-			double Alpha_wn1 = eingaben.RAD1_Waelzkreisdurchmesser_dw1;
-			double Alpha_wn17 = fkt.grad(Math.Acos(Math.Cos(fkt.rad(Alpha_0)) * d01_ / Alpha_wn1));
-			double AlphaWnHelp = fkt.inv(Alpha_wn17);
-			double Cos_alpha_0_x_d_01 = fkt.grad(Math.Acos(Math.Sin(fkt.rad(phi_0)) / Math.Sin(fkt.rad(Alpha_0))));
-			double Temp13 = fkt.grad(Math.Asin(Math.Sin(fkt.rad(Alpha_wn17)) * Math.Cos(fkt.rad(Cos_alpha_0_x_d_01))));
-			double asin_RADschraegungswinkelbeta = (RAD1_Schraegungswinkel_Beta < 0 ? -1 : 1) * fkt.grad(Math.Acos(Math.Tan(fkt.rad(Temp13)) / Math.Tan(fkt.rad(Alpha_wn17))));
+			double inv_alpha_k = fkt.inv(alpha_k);
+			double halbwinkel = fkt.grad(RAD1_Kugeldurchmesser_Dm / (RAD1_Zaehnezahl_z * normalmodul_mn * Math.Cos(fkt.rad(phi_0))) + inv_alpha0 - inv_alpha_k);
+			double RAD1_Profilverschiebung_x = (Math.PI - 2 * RAD1_Zaehnezahl_z * fkt.rad(halbwinkel)) / (4 * Math.Tan(fkt.rad(phi_0)));
+			double dw1 = eingaben.RAD1_Waelzkreisdurchmesser_dw1;
+			double Alpha_wt1 = fkt.grad(Math.Acos(Math.Cos(fkt.rad(Alpha_0)) * d01_ / dw1));
+			double inv_alpha_wt1 = fkt.inv(Alpha_wt1);
+			double betab1_korr = fkt.grad(Math.Acos(Math.Sin(fkt.rad(phi_0)) / Math.Sin(fkt.rad(Alpha_0))));
+			double Alpha_wn = fkt.grad(Math.Asin(Math.Sin(fkt.rad(Alpha_wt1)) * Math.Cos(fkt.rad(betab1_korr))));
+			double beta_w1 = (RAD1_Schraegungswinkel_Beta < 0 ? -1 : 1) * fkt.grad(Math.Acos(Math.Tan(fkt.rad(Alpha_wn)) / Math.Tan(fkt.rad(Alpha_wt1))));
 
-			double Temp27 = eingaben.Achskreuzwinkel_SigmaH - asin_RADschraegungswinkelbeta;
+			double Beta_H = eingaben.Achskreuzwinkel_SigmaH - beta_w1;
 
-			double Sigma_A_Temperarotwr;
+			double Sigma_Rest;
 			//iterieren
 			do
 			{
-				double Alpha_wt2 = fkt.grad(Math.Asin(Math.Sin(fkt.rad(Temp27)) * Math.Cos(fkt.rad(phi_0)) / Math.Cos(fkt.rad(Temp13))));
-				Sigma_A_Temperarotwr = achskreuzwinkel_sigmaH - (asin_RADschraegungswinkelbeta + Alpha_wt2);
-				double Sigma_A = -Math.Cos(fkt.rad(Temp27)) * Math.Cos(fkt.rad(phi_0)) / (Math.Cos(fkt.rad(Temp13)) * Math.Sqrt(1 - Math.Pow((Math.Sin(fkt.rad(Temp27)) * Math.Cos(fkt.rad(phi_0)) / Math.Cos(fkt.rad(Temp13))), 2)));
-				Temp27 = Temp27 - fkt.grad(fkt.rad(Sigma_A_Temperarotwr) / Sigma_A);
+				double beta_w2 = fkt.grad(Math.Asin(Math.Sin(fkt.rad(Beta_H)) * Math.Cos(fkt.rad(phi_0)) / Math.Cos(fkt.rad(Alpha_wn))));
+				Sigma_Rest = achskreuzwinkel_sigmaH - (beta_w1 + beta_w2);
+				double ableitung = -Math.Cos(fkt.rad(Beta_H)) * Math.Cos(fkt.rad(phi_0)) / (Math.Cos(fkt.rad(Alpha_wn)) * Math.Sqrt(1 - Math.Pow((Math.Sin(fkt.rad(Beta_H)) * Math.Cos(fkt.rad(phi_0)) / Math.Cos(fkt.rad(Alpha_wn))), 2)));
+				Beta_H = Beta_H - fkt.grad(fkt.rad(Sigma_Rest) / ableitung);
 			}
-			while (Math.Abs(Math.Round(Sigma_A_Temperarotwr, 8)) > 0);
-			double temp8 = normalmodul_mn * RAD2_Zaehnezahl_z / Math.Cos(fkt.rad(Temp27));
+			while (Math.Abs(Math.Round(Sigma_Rest, 8)) > 0);
+			double d02 = normalmodul_mn * RAD2_Zaehnezahl_z / Math.Cos(fkt.rad(Beta_H));
 
-			double Beta_2wt = fkt.grad(Math.Atan(Math.Tan(fkt.rad(phi_0)) / Math.Cos(fkt.rad(Temp27))));
-			double Alpha_wn2 = temp8 * Math.Cos(fkt.rad(Beta_2wt));
-			double Cos_RAD2_Ach = fkt.grad(Math.Asin(RAD1_Zaehnezahl_z * Alpha_wn2 / (RAD2_Zaehnezahl_z * Match_RadVermoegen) * Math.Sin(fkt.rad(Alpha_wn17))));
-			double invcosbeta_2wt = fkt.inv(Beta_2wt);
-			double invcos_rad2_ach = fkt.inv(Cos_RAD2_Ach);
+			double alpha_t2 = fkt.grad(Math.Atan(Math.Tan(fkt.rad(phi_0)) / Math.Cos(fkt.rad(Beta_H))));
+			double db2 = d02 * Math.Cos(fkt.rad(alpha_t2));
+			double Alpha_wt2 = fkt.grad(Math.Asin(RAD1_Zaehnezahl_z * db2 / (RAD2_Zaehnezahl_z * db1_korr) * Math.Sin(fkt.rad(Alpha_wt1))));
+			double inv_alpha_t2 = fkt.inv(alpha_t2);
+			double inv_alpha_wt2 = fkt.inv(Alpha_wt2);
 
-			return (RAD1_Zaehnezahl_z * (AlphaWnHelp - inv_alpha0) + RAD2_Zaehnezahl_z * (invcos_rad2_ach - invcosbeta_2wt)) / (2 * Math.Tan(fkt.rad(phi_0))) - Temp7;
+			return (RAD1_Zaehnezahl_z * (inv_alpha_wt1 - inv_alpha0) + RAD2_Zaehnezahl_z * (inv_alpha_wt2 - inv_alpha_t2)) / (2 * Math.Tan(fkt.rad(phi_0))) - RAD1_Profilverschiebung_x;
 		}
 
 		/// <summary>
@@ -987,36 +987,36 @@ namespace AdaptivHonen
 			double d01 = d01_ * Math.Cos(fkt.rad(alphat1));
 
 			double betab1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_alphan)) / Math.Sin(fkt.rad(alphat1))));
-			double d0 = (normalmodul_mn * Math.PI) * Math.Cos(fkt.rad(normaleingriffswinkel_alphan)) / Math.Cos(fkt.rad(betab1));
+			double pb = (normalmodul_mn * Math.PI) * Math.Cos(fkt.rad(normaleingriffswinkel_alphan)) / Math.Cos(fkt.rad(betab1));
 
-			double var1wkst = fkt.grad(Math.Acos(d01 / RAD1_Fussnutzkreis_dNf));
-			double var2wkst = fkt.grad(Math.Acos(d01 / RAD1_Kopfnutzkreisdurchmesser_dNa));
+			double alpha_Nf = fkt.grad(Math.Acos(d01 / RAD1_Fussnutzkreis_dNf));
+			double alpha_Na = fkt.grad(Math.Acos(d01 / RAD1_Kopfnutzkreisdurchmesser_dNa));
 
-			double temp3wkst = (Math.Tan(fkt.rad(var2wkst)) - Math.Tan(fkt.rad(var1wkst))) * d01 * 0.5 / d0;
-			double temp3 = (profilkorrektur_deltaHalpha) / (temp3wkst);
-			double Temp4 = d0 + (temp3);
+			double Rollverhaeltnis = (Math.Tan(fkt.rad(alpha_Na)) - Math.Tan(fkt.rad(alpha_Nf))) * d01 * 0.5 / pb;
+			double delta_pb = (profilkorrektur_deltaHalpha) / (Rollverhaeltnis);
+			double pb_korr = pb + (delta_pb);
 
-			double Alpha_phi = fkt.grad(Math.Acos(Temp4 * Math.Cos(fkt.rad(RAD1_Schraegungswinkel_Beta)) / (normalmodul_mn * Math.PI)));
+			double Alpha_phi = fkt.grad(Math.Acos(pb_korr * Math.Cos(fkt.rad(RAD1_Schraegungswinkel_Beta)) / (normalmodul_mn * Math.PI)));
 			double inv_Alpha_phi = fkt.inv(Alpha_phi);
 			double Beta_a = fkt.grad(Math.Atan(Math.Tan(fkt.rad(RAD1_Schraegungswinkel_Beta)) * Math.Cos(fkt.rad(Alpha_phi))));
 
-			double test = (Temp4 * Math.Cos(fkt.rad(Beta_a)));
-			double phi_0 = fkt.grad(Math.Acos(test / (Math.PI * normalmodul_mn)));
+			double pbn_korr = (pb_korr * Math.Cos(fkt.rad(Beta_a)));
+			double phi_0 = fkt.grad(Math.Acos(pbn_korr / (Math.PI * normalmodul_mn)));
 			double d01_korr = d01_ * Math.Cos(fkt.rad(Alpha_phi));
 
-			double MdK;
+			double alpha_k;
 			if (RAD1_Zaehnezahl_z % 2 == 0)
-				MdK = Math.Acos(d01_korr / (RAD1_Kugelmass_MdK - RAD1_Kugeldurchmesser_Dm)) * 180 / Math.PI;
+				alpha_k = Math.Acos(d01_korr / (RAD1_Kugelmass_MdK - RAD1_Kugeldurchmesser_Dm)) * 180 / Math.PI;
 			else
-				MdK = Math.Acos(d01_korr * Math.Cos(Math.PI / (2 * RAD1_Zaehnezahl_z)) / (RAD1_Kugelmass_MdK - RAD1_Kugeldurchmesser_Dm)) * 180 / Math.PI;
+				alpha_k = Math.Acos(d01_korr * Math.Cos(Math.PI / (2 * RAD1_Zaehnezahl_z)) / (RAD1_Kugelmass_MdK - RAD1_Kugeldurchmesser_Dm)) * 180 / Math.PI;
 
-			double Inv_Alphat2 = fkt.inv(MdK);
+			double inv_alpha_k = fkt.inv(alpha_k);
 			double betab1_korr = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(phi_0)) / Math.Sin(fkt.rad(Alpha_phi))));
-			double Match5 = fkt.grad(RAD1_Kugeldurchmesser_Dm / (RAD1_Zaehnezahl_z * normalmodul_mn * Math.Cos(fkt.rad(phi_0))) + inv_Alpha_phi - Inv_Alphat2);
+			double halbwinkel = fkt.grad(RAD1_Kugeldurchmesser_Dm / (RAD1_Zaehnezahl_z * normalmodul_mn * Math.Cos(fkt.rad(phi_0))) + inv_Alpha_phi - inv_alpha_k);
 
 			// The given RAD1 shift is replaced by the shift its ball dimension has under the
 			// changed pressure angle.
-			RAD1_Profilverschiebung_x = (Math.PI - 2 * RAD1_Zaehnezahl_z * fkt.rad(Match5)) / (4 * Math.Tan(fkt.rad(phi_0)));
+			RAD1_Profilverschiebung_x = (Math.PI - 2 * RAD1_Zaehnezahl_z * fkt.rad(halbwinkel)) / (4 * Math.Tan(fkt.rad(phi_0)));
 			double Zahndicke1 = d01_korr * Math.Cos(fkt.rad(betab1_korr)) * ((Math.PI + 4 * RAD1_Profilverschiebung_x * Math.Tan(fkt.rad(phi_0))) / (2 * RAD1_Zaehnezahl_z) + fkt.inv(Alpha_phi));
 
 			// Abrichtrad
@@ -1025,7 +1025,7 @@ namespace AdaptivHonen
 			double betab3 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(phi_0)) / Math.Sin(fkt.rad(alphat3))));
 			double pb3 = RAD3_Grundkreisdurchmesser_db * Math.PI / RAD3_Zaehnezahl_z;
 
-			double brh = test / pb3;
+			double brh = pbn_korr / pb3;
 			// Keeps Acos defined when the changed pitch exceeds the dresser base pitch.
 			if (brh > 1)
 				brh = 1;
@@ -1040,15 +1040,15 @@ namespace AdaptivHonen
 			// again under phi_0 to get its changed shift.
 			double MdK3 = BerechneMdK(normalmodul_mn, normaleingriffswinkel_alphan, RAD3_Zaehnezahl_z, RAD3_Schraegungswinkel_Beta, RAD3_Profilverschiebung_x, RAD1_Kugeldurchmesser_Dm);
 
-			double Alpha_MdK3;
+			double alpha_k3;
 			if (RAD3_Zaehnezahl_z % 2 == 0)
-				Alpha_MdK3 = Math.Acos(db3_korr / (MdK3 - RAD1_Kugeldurchmesser_Dm)) * 180 / Math.PI;
+				alpha_k3 = Math.Acos(db3_korr / (MdK3 - RAD1_Kugeldurchmesser_Dm)) * 180 / Math.PI;
 			else
-				Alpha_MdK3 = Math.Acos(db3_korr * Math.Cos(Math.PI / (2 * RAD3_Zaehnezahl_z)) / (MdK3 - RAD1_Kugeldurchmesser_Dm)) * 180 / Math.PI;
+				alpha_k3 = Math.Acos(db3_korr * Math.Cos(Math.PI / (2 * RAD3_Zaehnezahl_z)) / (MdK3 - RAD1_Kugeldurchmesser_Dm)) * 180 / Math.PI;
 
-			double inv_Alpha_MdK3 = fkt.inv(Alpha_MdK3);
-			double Match3 = fkt.grad(RAD1_Kugeldurchmesser_Dm / (RAD3_Zaehnezahl_z * normalmodul_mn * Math.Cos(fkt.rad(phi_0))) + inv_alphat3_korr - inv_Alpha_MdK3);
-			RAD3_Profilverschiebung_x = (Math.PI - 2 * RAD3_Zaehnezahl_z * fkt.rad(Match3)) / (4 * Math.Tan(fkt.rad(phi_0)));
+			double inv_alpha_k3 = fkt.inv(alpha_k3);
+			double halbwinkel3 = fkt.grad(RAD1_Kugeldurchmesser_Dm / (RAD3_Zaehnezahl_z * normalmodul_mn * Math.Cos(fkt.rad(phi_0))) + inv_alphat3_korr - inv_alpha_k3);
+			RAD3_Profilverschiebung_x = (Math.PI - 2 * RAD3_Zaehnezahl_z * fkt.rad(halbwinkel3)) / (4 * Math.Tan(fkt.rad(phi_0)));
 			double Zahndicke3 = db3_korr * ((Math.PI + 4 * RAD3_Profilverschiebung_x * Math.Tan(fkt.rad(phi_0))) / (2 * RAD3_Zaehnezahl_z) + inv_alphat3_korr) * Math.Cos(fkt.rad(betab3)) / Math.Cos(fkt.rad(betab3)) * Math.Cos(fkt.rad(RAD3_Schraegungswinkel_Beta2));
 
 			//Iterieren Werkstück / Honrad
