@@ -1506,37 +1506,37 @@ namespace AdaptivHonen
 
 			double alpha_t2 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_alphan)) / Math.Cos(fkt.rad(HR_Schraegungswinkel_Beta2))));
 			inv_alpha_t = fkt.inv(alpha_t2);
-			double a_wt = normalmodul_mn * HR_Zaehnezahl_z2 / Math.Cos(fkt.rad(HR_Schraegungswinkel_Beta2));
-			double c22 = a_wt * Math.Cos(fkt.rad(alpha_t2));
-			double c27 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_alphan)) / Math.Sin(fkt.rad(alpha_t2))));
-			double c29 = c22 * ((Math.PI + 4 * HR_Profilverschiebung_x2 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan))) / (2 * HR_Zaehnezahl_z2) + inv_alpha_t) * Math.Cos(fkt.rad(c27));
+			double d02 = normalmodul_mn * HR_Zaehnezahl_z2 / Math.Cos(fkt.rad(HR_Schraegungswinkel_Beta2));
+			double db2 = d02 * Math.Cos(fkt.rad(alpha_t2));
+			double betab2 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_alphan)) / Math.Sin(fkt.rad(alpha_t2))));
+			double sbn2 = db2 * ((Math.PI + 4 * HR_Profilverschiebung_x2 * Math.Tan(fkt.rad(normaleingriffswinkel_alphan))) / (2 * HR_Zaehnezahl_z2) + inv_alpha_t) * Math.Cos(fkt.rad(betab2));
 
 			double alphawt_temp = 20;
-			double var2 = 1;
-			while (var2 > 0.00001)
+			double schritt = 1;
+			while (schritt > 0.00001)
 			{
-				double z63 = F1(normalmodul_mn, normaleingriffswinkel_alphan, normalflankenspiel_jn, ABR_Zaehnezahl_z1, HR_Zaehnezahl_z2, d01, sbn1, c22, c29, alphawt_temp);
-				double z69 = F2(ABR_Zaehnezahl_z1, HR_Zaehnezahl_z2, d01, c22, alphawt_temp);
+				double f = F1(normalmodul_mn, normaleingriffswinkel_alphan, normalflankenspiel_jn, ABR_Zaehnezahl_z1, HR_Zaehnezahl_z2, d01, sbn1, db2, sbn2, alphawt_temp);
+				double ableitung = F2(ABR_Zaehnezahl_z1, HR_Zaehnezahl_z2, d01, db2, alphawt_temp);
 
-				double alphawt_temp2 = alphawt_temp - z63 / z69;
+				double alphawt_temp2 = alphawt_temp - f / ableitung;
 
-				var2 = Math.Abs(alphawt_temp2 - alphawt_temp);
+				schritt = Math.Abs(alphawt_temp2 - alphawt_temp);
 				alphawt_temp = alphawt_temp2;
 			}
 
-			double c30 = fkt.grad(fkt.ASin(Math.Sin(fkt.rad(alphawt_temp)) * Math.Cos(fkt.rad(c27))));
-			double c11 = fkt.grad(fkt.ASin(HR_Zaehnezahl_z2 * d01 / (ABR_Zaehnezahl_z1 * c22) * Math.Sin(fkt.rad(alphawt_temp))));
-			double d11 = d01_ * Math.Cos(fkt.rad(alpha_t1)) / Math.Cos(fkt.rad(c11));
-			double c14 = a_wt * Math.Cos(fkt.rad(alpha_t2)) / Math.Cos(fkt.rad(alphawt_temp));
-			double c12 = (d11 + c14) * 0.5;
-			double c17 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(ABR_Schraegungswinkel_Beta1)) * (d11 / d01_)));
-			double c20 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(HR_Schraegungswinkel_Beta2)) * (c14 / a_wt)));
-			double d17 = c17 + c20;
+			double alpha_wn2 = fkt.grad(fkt.ASin(Math.Sin(fkt.rad(alphawt_temp)) * Math.Cos(fkt.rad(betab2))));
+			double alpha_wt1 = fkt.grad(fkt.ASin(HR_Zaehnezahl_z2 * d01 / (ABR_Zaehnezahl_z1 * db2) * Math.Sin(fkt.rad(alphawt_temp))));
+			double dw1 = d01_ * Math.Cos(fkt.rad(alpha_t1)) / Math.Cos(fkt.rad(alpha_wt1));
+			double dw2 = d02 * Math.Cos(fkt.rad(alpha_t2)) / Math.Cos(fkt.rad(alphawt_temp));
+			double a = (dw1 + dw2) * 0.5;
+			double beta_w1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(ABR_Schraegungswinkel_Beta1)) * (dw1 / d01_)));
+			double beta_w2 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(HR_Schraegungswinkel_Beta2)) * (dw2 / d02)));
+			double sigma = beta_w1 + beta_w2;
 
 			Korrekturtabelle.Ausgabe ausgabe = new Korrekturtabelle.Ausgabe();
-			ausgabe.Achsabstand_aA = c12;
-			ausgabe.Achskreuzwinkel_SigmaA = d17;
-			ausgabe.Alpha_wn2 = c30;
+			ausgabe.Achsabstand_aA = a;
+			ausgabe.Achskreuzwinkel_SigmaA = sigma;
+			ausgabe.Alpha_wn2 = alpha_wn2;
 			return ausgabe;
 		}
 
@@ -2375,63 +2375,63 @@ namespace AdaptivHonen
 				double Achskreuzwinkel_SigmaH = eingabe.Achskreuzwinkel_SigmaH;
 
 				double d0 = normalmodul_mn * RAD1_Zaehnezahl_z1 / Math.Cos(fkt.rad(RAD1_Schraegungswinkel_Beta1));
-				double beta_wt = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Cos(fkt.rad(RAD1_Schraegungswinkel_Beta1))));
-				double inv_beta_wt = fkt.inv(beta_wt);
+				double alpha_t1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Cos(fkt.rad(RAD1_Schraegungswinkel_Beta1))));
+				double inv_alpha_t1 = fkt.inv(alpha_t1);
 
-				double d01 = d0 * Math.Cos(fkt.rad(beta_wt));
-				double beta_t1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Sin((fkt.rad(beta_wt)))));
+				double d01 = d0 * Math.Cos(fkt.rad(alpha_t1));
+				double betab1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Sin((fkt.rad(alpha_t1)))));
 
-				double Alpha_t1 = fkt.grad(Math.Acos(d0 / RAD1_Waelzkreisdurchmesser_dw * Math.Cos(fkt.rad(beta_wt))));
-				double inv_alpha_t1 = fkt.inv(Alpha_t1);
+				double Alpha_wt1 = fkt.grad(Math.Acos(d0 / RAD1_Waelzkreisdurchmesser_dw * Math.Cos(fkt.rad(alpha_t1))));
+				double inv_alpha_wt1 = fkt.inv(Alpha_wt1);
 
-				double Alpha_wn1 = fkt.grad(fkt.ASin(Math.Sin(fkt.rad(Alpha_t1)) * Math.Cos(fkt.rad(beta_t1))));
+				double Alpha_wn1 = fkt.grad(fkt.ASin(Math.Sin(fkt.rad(Alpha_wt1)) * Math.Cos(fkt.rad(betab1))));
 
-				double Sigma_Alpha_Wt2 = fkt.grad(fkt.ACos(Math.Tan(fkt.rad(Alpha_wn1)) / Math.Tan(fkt.rad(Alpha_t1))));
+				double beta_w1 = fkt.grad(fkt.ACos(Math.Tan(fkt.rad(Alpha_wn1)) / Math.Tan(fkt.rad(Alpha_wt1))));
 				// The working helix takes the workpiece helix sign.
 				if (eingabe.RAD1_Schraegungswinkel_Beta1 < 0)
-					Sigma_Alpha_Wt2 *= -1;
+					beta_w1 *= -1;
 
-				double Sigma_A = Achskreuzwinkel_SigmaH - Sigma_Alpha_Wt2;
+				double RAD2_Schraegungswinkel_Beta2 = Achskreuzwinkel_SigmaH - beta_w1;
 
-				double ppp = 1;
-				int cou = 0;
-				while (ppp != 0)
+				double Sigma_Rest = 1;
+				int count = 0;
+				while (Sigma_Rest != 0)
 				{
-					double Alpha_Wt2_temp3 = fkt.grad(fkt.ASin(Math.Sin(fkt.rad(Sigma_A)) * Math.Cos(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Cos(fkt.rad(Alpha_wn1))));
-					ppp = Achskreuzwinkel_SigmaH - (Sigma_Alpha_Wt2 + Alpha_Wt2_temp3);
-					double Sigma_A_Temp3 = -Math.Cos(fkt.rad(Sigma_A)) * Math.Cos(fkt.rad(normaleingriffswinkel_Alphan)) / (Math.Cos(fkt.rad(Alpha_wn1)) * Math.Sqrt(1 - Math.Pow(Math.Sin(fkt.rad(Sigma_A)) * Math.Cos(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Cos(fkt.rad(Alpha_wn1)), 2)));
-					Sigma_A = Sigma_A - fkt.grad((fkt.rad(ppp) / Sigma_A_Temp3));
+					double beta_w2 = fkt.grad(fkt.ASin(Math.Sin(fkt.rad(RAD2_Schraegungswinkel_Beta2)) * Math.Cos(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Cos(fkt.rad(Alpha_wn1))));
+					Sigma_Rest = Achskreuzwinkel_SigmaH - (beta_w1 + beta_w2);
+					double ableitung = -Math.Cos(fkt.rad(RAD2_Schraegungswinkel_Beta2)) * Math.Cos(fkt.rad(normaleingriffswinkel_Alphan)) / (Math.Cos(fkt.rad(Alpha_wn1)) * Math.Sqrt(1 - Math.Pow(Math.Sin(fkt.rad(RAD2_Schraegungswinkel_Beta2)) * Math.Cos(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Cos(fkt.rad(Alpha_wn1)), 2)));
+					RAD2_Schraegungswinkel_Beta2 = RAD2_Schraegungswinkel_Beta2 - fkt.grad((fkt.rad(Sigma_Rest) / ableitung));
 
 					// After 101 steps the loop accepts a residual below 1e-9 and otherwise throws.
-					if (cou++ > 100)
+					if (count++ > 100)
 					{
-						if (Math.Abs(ppp) < 0.000000001)
+						if (Math.Abs(Sigma_Rest) < 0.000000001)
 							break;
 						else
 							throw new Exception("Not possible to iterate Helixangle beta2!");
 					}
 				}
 
-				double d02 = normalmodul_mn * RAD2_Zaehnezahl_z2 / Math.Cos(fkt.rad(Sigma_A));
-				double alpha_t2 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Cos(fkt.rad(Sigma_A))));
+				double d02 = normalmodul_mn * RAD2_Zaehnezahl_z2 / Math.Cos(fkt.rad(RAD2_Schraegungswinkel_Beta2));
+				double alpha_t2 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Cos(fkt.rad(RAD2_Schraegungswinkel_Beta2))));
 				double inv_alpha_t2 = fkt.inv(alpha_t2);
 
 				double db2 = d02 * Math.Cos(fkt.rad(alpha_t2));
-				double Alpha_wn2wt = fkt.grad(Math.Asin(RAD1_Zaehnezahl_z1 * db2 / (RAD2_Zaehnezahl_z2 * d01) * Math.Sin(fkt.rad(Alpha_t1))));
-				double inv_Alpha_wn2wt = fkt.inv(Alpha_wn2wt);
+				double Alpha_wt2 = fkt.grad(Math.Asin(RAD1_Zaehnezahl_z1 * db2 / (RAD2_Zaehnezahl_z2 * d01) * Math.Sin(fkt.rad(Alpha_wt1))));
+				double inv_alpha_wt2 = fkt.inv(Alpha_wt2);
 
-				double x_summe = (RAD1_Zaehnezahl_z1 * (inv_alpha_t1 - inv_beta_wt) + RAD2_Zaehnezahl_z2 * (inv_Alpha_wn2wt - inv_alpha_t2)) / (2 * Math.Tan(fkt.rad(normaleingriffswinkel_Alphan)));
+				double x_summe = (RAD1_Zaehnezahl_z1 * (inv_alpha_wt1 - inv_alpha_t1) + RAD2_Zaehnezahl_z2 * (inv_alpha_wt2 - inv_alpha_t2)) / (2 * Math.Tan(fkt.rad(normaleingriffswinkel_Alphan)));
 
 				double Alpha_MdK = RAD1_Zaehnezahl_z1 % 2 == 0
 					? fkt.ACos(d01 / (RAD1_Kugelmass_MdK - RAD1_Kugeldurchmesser_DM)) * 180 / Math.PI
 					: fkt.ACos(d01 * Math.Cos(Math.PI / (2 * RAD1_Zaehnezahl_z1)) / (RAD1_Kugelmass_MdK - RAD1_Kugeldurchmesser_DM)) * 180 / Math.PI;
 				double inv_Alpha_MdK = Math.Tan(Alpha_MdK * Math.PI / 180) - Alpha_MdK * Math.PI / 180;
-				double Alpha_Kugel = (RAD1_Kugeldurchmesser_DM / (RAD1_Zaehnezahl_z1 * normalmodul_mn * Math.Cos(normaleingriffswinkel_Alphan * Math.PI / 180)) + inv_beta_wt - inv_Alpha_MdK) * 180 / Math.PI;
+				double Alpha_Kugel = (RAD1_Kugeldurchmesser_DM / (RAD1_Zaehnezahl_z1 * normalmodul_mn * Math.Cos(normaleingriffswinkel_Alphan * Math.PI / 180)) + inv_alpha_t1 - inv_Alpha_MdK) * 180 / Math.PI;
 				double RAD1_Pv_x = (Math.PI - 2 * RAD1_Zaehnezahl_z1 * Alpha_Kugel * Math.PI / 180) / (4 * Math.Tan(normaleingriffswinkel_Alphan * Math.PI / 180));
 
 				double RAD2_Pv_x = x_summe - RAD1_Pv_x;
 
-				return new Ausgabe_HrWks() { RAD2_Profilverschiebungsfaktor_x = RAD2_Pv_x, RAD2_Schraegungswinkel_beta = Sigma_A };
+				return new Ausgabe_HrWks() { RAD2_Profilverschiebungsfaktor_x = RAD2_Pv_x, RAD2_Schraegungswinkel_beta = RAD2_Schraegungswinkel_Beta2 };
 			}
 
 			/// <summary>
@@ -2450,86 +2450,86 @@ namespace AdaptivHonen
 				double Achskreuzwinkel_SigmaH = eingabe.Achskreuzwinkel_SigmaH;
 				double Achsabstand_aw = eingabe.Achsabstand_aw;
 
-				double Matric11 = normalmodul_mn * RAD2_Zaehnezahl_z2 / Math.Cos(fkt.rad(RAD2_Schraegungswinkel_Beta2));
-				double var5a2 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Cos(fkt.rad(RAD2_Schraegungswinkel_Beta2))));
-				double inv_beta_wt2 = fkt.inv(var5a2);
-				double messung1 = Matric11 * Math.Cos(fkt.rad(var5a2));
+				double d02 = normalmodul_mn * RAD2_Zaehnezahl_z2 / Math.Cos(fkt.rad(RAD2_Schraegungswinkel_Beta2));
+				double alpha_t2 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Cos(fkt.rad(RAD2_Schraegungswinkel_Beta2))));
+				double inv_alpha_t2 = fkt.inv(alpha_t2);
+				double db2 = d02 * Math.Cos(fkt.rad(alpha_t2));
 
-				double var1gvsda = 0.01;
-				double var2gvsda = 1;
-				double var3gvsda = 1;
-				double var4gvsda = 20;
-				double var5a = 10;
+				double korrekturfaktor = 0.01;
+				double dAlpha_wt1 = 1;
+				double dBeta1 = 1;
+				double Alpha_wt1 = 20;
+				double Beta1 = 10;
 				if (eingabe.RAD1_Schraegungswinkel_Soll_Beta1 < 0)
-					var5a *= -1;
+					Beta1 *= -1;
 
 				int count2 = 0;
-				while (var3gvsda != 0 && var2gvsda != 0)
+				while (dBeta1 != 0 && dAlpha_wt1 != 0)
 				{
-					double alphat_2 = var4gvsda + var1gvsda;
-					double alphat_3 = var5a + var1gvsda;
+					double alphat_2 = Alpha_wt1 + korrekturfaktor;
+					double alphat_3 = Beta1 + korrekturfaktor;
 					// fkt.ATan and fkt.ASin return radians, so these values go straight into
 					// Math.Cos without rad.
 					double alphat_5 = fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Cos(fkt.rad(alphat_3)));
-					double alphat_6 = fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Cos(fkt.rad(var5a)));
+					double alphat_6 = fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Cos(fkt.rad(Beta1)));
 					double alphat_7 = normalmodul_mn * RAD1_Zaehnezahl_z1 / Math.Cos(fkt.rad(alphat_3));
-					double alphat_8 = normalmodul_mn * RAD1_Zaehnezahl_z1 / Math.Cos(fkt.rad(var5a));
+					double alphat_8 = normalmodul_mn * RAD1_Zaehnezahl_z1 / Math.Cos(fkt.rad(Beta1));
 					double alphat_9 = alphat_7 * Math.Cos(alphat_5);
 					double alphat_10 = alphat_8 * Math.Cos(alphat_6);
-					double alphat_11 = fkt.ASin(RAD1_Zaehnezahl_z1 * messung1 / (RAD2_Zaehnezahl_z2 * alphat_10) * Math.Sin(fkt.rad(alphat_2)));
-					double alphat_12 = fkt.ASin(RAD1_Zaehnezahl_z1 * messung1 / (RAD2_Zaehnezahl_z2 * alphat_9) * Math.Sin(fkt.rad(var4gvsda)));
-					double alphat_13 = fkt.ASin(RAD1_Zaehnezahl_z1 * messung1 / (RAD2_Zaehnezahl_z2 * alphat_10) * Math.Sin(fkt.rad(var4gvsda)));
+					double alphat_11 = fkt.ASin(RAD1_Zaehnezahl_z1 * db2 / (RAD2_Zaehnezahl_z2 * alphat_10) * Math.Sin(fkt.rad(alphat_2)));
+					double alphat_12 = fkt.ASin(RAD1_Zaehnezahl_z1 * db2 / (RAD2_Zaehnezahl_z2 * alphat_9) * Math.Sin(fkt.rad(Alpha_wt1)));
+					double alphat_13 = fkt.ASin(RAD1_Zaehnezahl_z1 * db2 / (RAD2_Zaehnezahl_z2 * alphat_10) * Math.Sin(fkt.rad(Alpha_wt1)));
 					double alphat_14 = alphat_8 / 2 * Math.Cos(alphat_6) / Math.Cos(fkt.rad(alphat_2));
-					double alphat_15 = alphat_7 / 2 * Math.Cos(alphat_5) / Math.Cos(fkt.rad(var4gvsda));
-					double alphat_16 = alphat_8 / 2 * Math.Cos(alphat_6) / Math.Cos(fkt.rad(var4gvsda));
-					double alphat_17 = Matric11 / 2 * Math.Cos(fkt.rad(var5a2)) / Math.Cos(alphat_11);
-					double alphat_18 = Matric11 / 2 * Math.Cos(fkt.rad(var5a2)) / Math.Cos(alphat_12);
-					double alphat_19 = Matric11 / 2 * Math.Cos(fkt.rad(var5a2)) / Math.Cos(alphat_13);
-					double alphat_20 = fkt.ATan(Math.Tan(fkt.rad(var5a)) * Math.Cos(alphat_6) / Math.Cos(fkt.rad(alphat_2)));
-					double alphat_21 = fkt.ATan(Math.Tan(fkt.rad(alphat_3)) * Math.Cos(alphat_5) / Math.Cos(fkt.rad(var4gvsda)));
-					double alphat_22 = fkt.ATan(Math.Tan(fkt.rad(var5a)) * Math.Cos(alphat_6) / Math.Cos(fkt.rad(var4gvsda)));
-					double alphat_23 = fkt.ATan(Math.Tan(fkt.rad(RAD2_Schraegungswinkel_Beta2)) * Math.Cos(fkt.rad(var5a2)) / Math.Cos(alphat_11));
-					double alphat_24 = fkt.ATan(Math.Tan(fkt.rad(RAD2_Schraegungswinkel_Beta2)) * Math.Cos(fkt.rad(var5a2)) / Math.Cos(alphat_12));
-					double alphat_25 = fkt.ATan(Math.Tan(fkt.rad(RAD2_Schraegungswinkel_Beta2)) * Math.Cos(fkt.rad(var5a2)) / Math.Cos(alphat_13));
+					double alphat_15 = alphat_7 / 2 * Math.Cos(alphat_5) / Math.Cos(fkt.rad(Alpha_wt1));
+					double alphat_16 = alphat_8 / 2 * Math.Cos(alphat_6) / Math.Cos(fkt.rad(Alpha_wt1));
+					double alphat_17 = d02 / 2 * Math.Cos(fkt.rad(alpha_t2)) / Math.Cos(alphat_11);
+					double alphat_18 = d02 / 2 * Math.Cos(fkt.rad(alpha_t2)) / Math.Cos(alphat_12);
+					double alphat_19 = d02 / 2 * Math.Cos(fkt.rad(alpha_t2)) / Math.Cos(alphat_13);
+					double alphat_20 = fkt.ATan(Math.Tan(fkt.rad(Beta1)) * Math.Cos(alphat_6) / Math.Cos(fkt.rad(alphat_2)));
+					double alphat_21 = fkt.ATan(Math.Tan(fkt.rad(alphat_3)) * Math.Cos(alphat_5) / Math.Cos(fkt.rad(Alpha_wt1)));
+					double alphat_22 = fkt.ATan(Math.Tan(fkt.rad(Beta1)) * Math.Cos(alphat_6) / Math.Cos(fkt.rad(Alpha_wt1)));
+					double alphat_23 = fkt.ATan(Math.Tan(fkt.rad(RAD2_Schraegungswinkel_Beta2)) * Math.Cos(fkt.rad(alpha_t2)) / Math.Cos(alphat_11));
+					double alphat_24 = fkt.ATan(Math.Tan(fkt.rad(RAD2_Schraegungswinkel_Beta2)) * Math.Cos(fkt.rad(alpha_t2)) / Math.Cos(alphat_12));
+					double alphat_25 = fkt.ATan(Math.Tan(fkt.rad(RAD2_Schraegungswinkel_Beta2)) * Math.Cos(fkt.rad(alpha_t2)) / Math.Cos(alphat_13));
 					double alphat_26 = Achskreuzwinkel_SigmaH - fkt.grad(alphat_20 + alphat_23);
 					double alphat_27 = Achskreuzwinkel_SigmaH - fkt.grad(alphat_21 + alphat_24);
 					double alphat_28 = Achskreuzwinkel_SigmaH - fkt.grad(alphat_22 + alphat_25);
 					double alphat_29 = Achsabstand_aw - (alphat_14 + alphat_17);
 					double alphat_30 = Achsabstand_aw - (alphat_15 + alphat_18);
 					double alphat_31 = Achsabstand_aw - (alphat_16 + alphat_19);
-					double alphat_32 = (alphat_26 - alphat_28) / var1gvsda;
-					double alphat_33 = (alphat_27 - alphat_28) / var1gvsda;
-					double alphat_34 = (alphat_29 - alphat_31) / var1gvsda;
-					double alphat_35 = (alphat_30 - alphat_31) / var1gvsda;
+					double alphat_32 = (alphat_26 - alphat_28) / korrekturfaktor;
+					double alphat_33 = (alphat_27 - alphat_28) / korrekturfaktor;
+					double alphat_34 = (alphat_29 - alphat_31) / korrekturfaktor;
+					double alphat_35 = (alphat_30 - alphat_31) / korrekturfaktor;
 
 					// Cramer's rule for the 2×2 update.
-					var3gvsda = (alphat_34 * alphat_28 - alphat_32 * alphat_31) / (alphat_35 * alphat_32 - alphat_34 * alphat_33);
-					var2gvsda = -(alphat_28 + alphat_33 * var3gvsda) / alphat_32;
-					var4gvsda += var2gvsda;
-					var5a += var3gvsda;
+					dBeta1 = (alphat_34 * alphat_28 - alphat_32 * alphat_31) / (alphat_35 * alphat_32 - alphat_34 * alphat_33);
+					dAlpha_wt1 = -(alphat_28 + alphat_33 * dBeta1) / alphat_32;
+					Alpha_wt1 += dAlpha_wt1;
+					Beta1 += dBeta1;
 
 					if (count2++ > 100)
 					{
-						if (Math.Abs(var2gvsda) < 0.000000001 && Math.Abs(var3gvsda) < 0.000000001)
+						if (Math.Abs(dAlpha_wt1) < 0.000000001 && Math.Abs(dBeta1) < 0.000000001)
 							break;
 						else
 							throw new Exception("Not possible to iterate Helixangle beta1!");
 					}
 				}
 
-				double inv_var4gvsda = fkt.inv(var4gvsda);
-				double d01a1 = normalmodul_mn * RAD1_Zaehnezahl_z1 / Math.Cos(fkt.rad(var5a));
-				double var5a1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Cos(fkt.rad(var5a))));
-				double var3a1 = fkt.inv(var5a1);
-				double dw1a1 = d01a1 * Math.Cos(fkt.rad(var5a1));
-				double var4a1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Sin(fkt.rad(var5a1))));
+				double inv_alpha_wt1 = fkt.inv(Alpha_wt1);
+				double d01 = normalmodul_mn * RAD1_Zaehnezahl_z1 / Math.Cos(fkt.rad(Beta1));
+				double alphat1 = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Cos(fkt.rad(Beta1))));
+				double inv_alphat1 = fkt.inv(alphat1);
+				double db1 = d01 * Math.Cos(fkt.rad(alphat1));
+				double betab1 = fkt.grad(fkt.ACos(Math.Sin(fkt.rad(normaleingriffswinkel_Alphan)) / Math.Sin(fkt.rad(alphat1))));
 
-				double dw1_v = fkt.grad(Math.Asin(RAD1_Zaehnezahl_z1 * messung1 / (RAD2_Zaehnezahl_z2 * dw1a1) * Math.Sin(fkt.rad(var4gvsda))));
-				double dwtemppa1 = fkt.inv(dw1_v);
-				double var5b = fkt.grad(fkt.ASin(Math.Sin(fkt.rad(RAD2_Schraegungswinkel_Beta2)) * Math.Cos(fkt.rad(normaleingriffswinkel_Alphan))));
-				double dw2 = messung1 * ((Math.PI + 4 * RAD2_Profilverschiebungsfaktor_x * Math.Tan(fkt.rad(normaleingriffswinkel_Alphan))) / (2 * RAD2_Zaehnezahl_z2) + inv_beta_wt2) * Math.Cos(fkt.rad(var5b));
+				double alpha_wt2 = fkt.grad(Math.Asin(RAD1_Zaehnezahl_z1 * db2 / (RAD2_Zaehnezahl_z2 * db1) * Math.Sin(fkt.rad(Alpha_wt1))));
+				double inv_alpha_wt2 = fkt.inv(alpha_wt2);
+				double betab2 = fkt.grad(fkt.ASin(Math.Sin(fkt.rad(RAD2_Schraegungswinkel_Beta2)) * Math.Cos(fkt.rad(normaleingriffswinkel_Alphan))));
+				double sbn2 = db2 * ((Math.PI + 4 * RAD2_Profilverschiebungsfaktor_x * Math.Tan(fkt.rad(normaleingriffswinkel_Alphan))) / (2 * RAD2_Zaehnezahl_z2) + inv_alpha_t2) * Math.Cos(fkt.rad(betab2));
 
-				return ((((RAD2_Zaehnezahl_z2 * dwtemppa1 + RAD1_Zaehnezahl_z1 * inv_var4gvsda + Math.PI) * normalmodul_mn * Math.Cos(fkt.rad(normaleingriffswinkel_Alphan)) - dw2) / (dw1a1 * Math.Cos(fkt.rad(var4a1))) - var3a1) * 2 * RAD1_Zaehnezahl_z1 - Math.PI) / (4 * Math.Tan(fkt.rad(normaleingriffswinkel_Alphan)));
+				return ((((RAD2_Zaehnezahl_z2 * inv_alpha_wt2 + RAD1_Zaehnezahl_z1 * inv_alpha_wt1 + Math.PI) * normalmodul_mn * Math.Cos(fkt.rad(normaleingriffswinkel_Alphan)) - sbn2) / (db1 * Math.Cos(fkt.rad(betab1))) - inv_alphat1) * 2 * RAD1_Zaehnezahl_z1 - Math.PI) / (4 * Math.Tan(fkt.rad(normaleingriffswinkel_Alphan)));
 			}
 
 			Funktionen fkt = new Funktionen();
