@@ -354,11 +354,11 @@ namespace AdaptivHonen {
             var tab = Convert.ToString(Convert.ToChar(0x0F));
 
             if (type == 1) {
-                string head_top7_type1 = "K0100 2\r\n";
-                head_top7_type1 += "K1001 1234567890\r\n";
-                head_top7_type1 += "K1002 Dorlario Inner Honing Type 1\r\n";
-                head_top7_type1 += "K2001 1" + tab + "2\r\n";
-                head_top7_type1 += "K2002 PartBS" + tab + "PartRO";
+                string dfq_header_type1 = "K0100 2\r\n";
+                dfq_header_type1 += "K1001 1234567890\r\n";
+                dfq_header_type1 += "K1002 Dorlario Inner Honing Type 1\r\n";
+                dfq_header_type1 += "K2001 1" + tab + "2\r\n";
+                dfq_header_type1 += "K2002 PartBS" + tab + "PartRO";
                 string[] all_lines_1 = System.IO.File.ReadAllLines(infile);
                 // The array has one header slot followed by 50 data slots.
                 string[] all_lines_out_1 = new string[0 + 1 + 50];
@@ -373,18 +373,18 @@ namespace AdaptivHonen {
                 }
                 // The header block contains its own CRLFs, so index 0 becomes several lines in the
                 // file.
-                all_lines_out_1[0] = head_top7_type1;
+                all_lines_out_1[0] = dfq_header_type1;
                 System.IO.File.WriteAllLines(outfile, all_lines_out_1);
             }
 
             //Typ 3
 
             if (type == 3) {
-                string head_top7_type3 = "K0100 10\r\n";
-                head_top7_type3 += "K1001 1234567890\r\n";
-                head_top7_type3 += "K1002 Dorlario Inner Honing Type 3\r\n";
-                head_top7_type3 += "K2001 1" + tab + "2" + tab + "3" + tab + "4" + tab + "5" + tab + "6" + tab + "7" + tab + "8" + tab + "9" + tab + "10\r\n";
-                head_top7_type3 += "K2002 Part1BS" + tab + "Part1RO" + tab + "Part2BS" + tab + "Part2RO" + tab + "Part3BS" + tab + "Part3RO" + tab + "Part4BS" + tab + "Part4RO" + tab + "Part5BS" + tab + "Part5RO";
+                string dfq_header_type3 = "K0100 10\r\n";
+                dfq_header_type3 += "K1001 1234567890\r\n";
+                dfq_header_type3 += "K1002 Dorlario Inner Honing Type 3\r\n";
+                dfq_header_type3 += "K2001 1" + tab + "2" + tab + "3" + tab + "4" + tab + "5" + tab + "6" + tab + "7" + tab + "8" + tab + "9" + tab + "10\r\n";
+                dfq_header_type3 += "K2002 Part1BS" + tab + "Part1RO" + tab + "Part2BS" + tab + "Part2RO" + tab + "Part3BS" + tab + "Part3RO" + tab + "Part4BS" + tab + "Part4RO" + tab + "Part5BS" + tab + "Part5RO";
 
                 string[] all_lines_3 = System.IO.File.ReadAllLines(infile);
                 string[] all_lines_out_3 = new string[10 + 1];
@@ -428,7 +428,7 @@ namespace AdaptivHonen {
                     part5_ro[row] = part_ro[row * 5 + 4];
                 }
 
-                all_lines_out_3[0] = head_top7_type3;
+                all_lines_out_3[0] = dfq_header_type3;
                 // Output rows 1 to 10 match table rows 0 to 9, each holding five BS/RO pairs.
                 for (int i = 1; i < 11; i++) {
                     all_lines_out_3[i] = part1_bs[i - 1] + tab + part1_ro[i - 1] + tab

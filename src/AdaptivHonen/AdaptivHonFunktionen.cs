@@ -2097,8 +2097,8 @@ namespace AdaptivHonen
 
 			double ymax = -9999999;
 			double ymin = 99999999;
-			double ytemp = 0;
-			double ykorr = 0;
+			double y_mittel = 0;
+			double mittlereToothAction = 0;
 			int ioy = 0;
 
 			try
@@ -2122,18 +2122,18 @@ namespace AdaptivHonen
 								ymax = Messkurve_TA[j].x;
 						}
 
-						ytemp = (ymax - ymin) * 0.5 + ymin;
+						y_mittel = (ymax - ymin) * 0.5 + ymin;
 
 						// Keeps j − 1 inside the curve for the end point.
 						if (j >= anzahlMesspunkte) j--;
-						ToothActionPoint point = new ToothActionPoint(i, Messkurve_TA[i].x, j - 1, Messkurve_TA[j - 1].x, ymax, ymin, ymax - ymin, ytemp);
+						ToothActionPoint point = new ToothActionPoint(i, Messkurve_TA[i].x, j - 1, Messkurve_TA[j - 1].x, ymax, ymin, ymax - ymin, y_mittel);
 						toothActionPoints.Add(point);
-						ykorr += ymax - ymin;
+						mittlereToothAction += ymax - ymin;
 						#endregion
 					}
 					i = (int)Math.Round(ioy * schwingung, 0);
 				}
-				ykorr /= toothActionPoints.Count;
+				mittlereToothAction /= toothActionPoints.Count;
 			}
 			catch
 			{
@@ -2141,13 +2141,13 @@ namespace AdaptivHonen
 			}
 
 			if (WKS >= 1)
-				Struktur.ausgabedaten.aWerkstueck.AvgTA = ykorr;
+				Struktur.ausgabedaten.aWerkstueck.AvgTA = mittlereToothAction;
 
 
 			List<int> ausreisser = new List<int>();
 
 			for (int i = 0; i < toothActionPoints.Count; i++)
-				if (toothActionPoints[i].toothaction > (1.5 * ykorr))
+				if (toothActionPoints[i].toothaction > (1.5 * mittlereToothAction))
 					ausreisser.Add(i);
 
 			ymax = -9999999;
@@ -2174,7 +2174,7 @@ namespace AdaptivHonen
 				double phi_0 = 0;
 				double f_1 = 0;
 
-				a = ykorr * 0.5;
+				a = mittlereToothAction * 0.5;
 
 				ioy = 0;
 				// Clamps begin to 2 so the slope window below starts at index 0 or later; the
