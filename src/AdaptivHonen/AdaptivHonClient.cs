@@ -53,7 +53,7 @@ namespace AdaptivHonen {
         public IAdaptivHonStruktur ahs = new AdaptivHonStruktur();
         private Texte texte = new Texte();
         private string _ip = "127.0.0.1";
-        private int _port = 58000;
+        private int _port = Konstanten.PortRCK1;
         #endregion
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace AdaptivHonen
 
         private Assembly asm = Assembly.GetExecutingAssembly();
         private string _ip = "127.0.0.1";
-        private int _port = 58002;
+        private int _port = Konstanten.PortHRI;
         private DataContractJsonSerializer messwertEventArgsSerializer = new DataContractJsonSerializer(typeof(MesswertEventArgs));
         private Texte texte = new Texte();
 
