@@ -444,8 +444,8 @@ namespace AdaptivHonen
 			double Messkugeldurchmesser_Prk = Struktur.eingabedaten.eKalibrierrad.Messkugeldurchmesser;
 
 			//Prüfrad
-			double z1_Wkst = Struktur.eingabedaten.ePruefrad.Zaehnezahl;
-			double Profilverschiebungsfaktor_Wkst = Struktur.eingabedaten.ePruefrad.Profilverschiebung;
+			double z1_Pruefrad = Struktur.eingabedaten.ePruefrad.Zaehnezahl;
+			double Profilverschiebungsfaktor_Pruefrad = Struktur.eingabedaten.ePruefrad.Profilverschiebung;
 
 			double alphattemp_Prk = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Normaleingriffswinkel_Prk)) / Math.Cos(fkt.rad(Schraegungswinkel_Prk))));
 			double invalphatt_prk = fkt.inv(alphattemp_Prk);
@@ -462,8 +462,8 @@ namespace AdaptivHonen
 			double halbwinkel = fkt.grad(Messkugeldurchmesser_Prk / (z1_Prk * Normalmodul_Prk * Math.Cos(fkt.rad(Normaleingriffswinkel_Prk))) + invalphatt_prk - inv_alpha_k);
 			double Profilverschiebungsfaktor_Prk = (Math.PI - 2 * z1_Prk * fkt.rad(halbwinkel)) / (4 * Math.Tan(fkt.rad(Normaleingriffswinkel_Prk)));
 
-			double d01_Wkst = Normalmodul_Prk * z1_Wkst / Math.Cos(fkt.rad(Schraegungswinkel_Prk));
-			double Inv_Alphawt = Math.Abs(2 * ((Profilverschiebungsfaktor_Wkst + Profilverschiebungsfaktor_Prk) / (z1_Wkst + z1_Prk)) * Math.Tan(fkt.rad(Normaleingriffswinkel_Prk)) + invalphatt_prk);
+			double d01_Pruefrad = Normalmodul_Prk * z1_Pruefrad / Math.Cos(fkt.rad(Schraegungswinkel_Prk));
+			double Inv_Alphawt = Math.Abs(2 * ((Profilverschiebungsfaktor_Pruefrad + Profilverschiebungsfaktor_Prk) / (z1_Pruefrad + z1_Prk)) * Math.Tan(fkt.rad(Normaleingriffswinkel_Prk)) + invalphatt_prk);
 			// Start value from inv α ≈ α³/3 for small angles, so α ≈ (3·inv)^(1/3).
 			double Alphawt_korr_temp = fkt.grad(Math.Pow(Math.Abs(3 * Inv_Alphawt), 1.0 / 3));
 			double Alphawt_korr = 0;
@@ -484,7 +484,7 @@ namespace AdaptivHonen
 
 			double dw1_Prk = d01_Prk * Math.Cos(fkt.rad(alphattemp_Prk)) / Math.Cos(fkt.rad(Alphawt_korr));
 			// a = (db1 + db2) / (2·cos αwt), where d·cos αt is each base diameter.
-			double Achsabstand_Prk = (d01_Wkst * Math.Cos(fkt.rad(alphattemp_Prk)) / Math.Cos(fkt.rad(Alphawt_korr)) + dw1_Prk) * 0.5;
+			double Achsabstand_Prk = (d01_Pruefrad * Math.Cos(fkt.rad(alphattemp_Prk)) / Math.Cos(fkt.rad(Alphawt_korr)) + dw1_Prk) * 0.5;
 			Struktur.ausgabedaten.aKalibrierrad.Profilverschiebung = Profilverschiebungsfaktor_Prk;
 			Struktur.ausgabedaten.aKalibrierrad.Kalibriermass = Achsabstand_Prk;
 			Kalibrierachsabstand = Achsabstand_Prk;
@@ -500,32 +500,32 @@ namespace AdaptivHonen
 		/// </summary>
 		public void Paarung_Rohteil_Pruefrad(int WKS)
 		{
-			double Normalmodul_Prk = Struktur.eingabedaten.eAllgemein.Normalmodul;
-			double Normaleingriffswinkel_Prk = Struktur.eingabedaten.eAllgemein.Normaleingriffswinkel;
-			double Schraegungswinkel_Prk = Struktur.eingabedaten.eAllgemein.Schraegungswinkel;
-			double Achsabstand_Prk = Struktur.ausgabedaten.aWerkstueck.Achsabstand;
-			int z1_Prk = Struktur.eingabedaten.eWerkstueck.Zaehnezahl;
-			double Messkugeldurchmesser_Prk = Struktur.eingabedaten.eWerkstueck.Messkugeldurchmesser;
+			double Normalmodul_Wkst = Struktur.eingabedaten.eAllgemein.Normalmodul;
+			double Normaleingriffswinkel_Wkst = Struktur.eingabedaten.eAllgemein.Normaleingriffswinkel;
+			double Schraegungswinkel_Wkst = Struktur.eingabedaten.eAllgemein.Schraegungswinkel;
+			double Achsabstand_Wkst = Struktur.ausgabedaten.aWerkstueck.Achsabstand;
+			int z1_Wkst = Struktur.eingabedaten.eWerkstueck.Zaehnezahl;
+			double Messkugeldurchmesser_Wkst = Struktur.eingabedaten.eWerkstueck.Messkugeldurchmesser;
 
 			double Soll_Prof_Wkst = Sollprofilverschiebungsfaktor();
-			int z1_Wkst = Struktur.eingabedaten.ePruefrad.Zaehnezahl;
-			double Profilverschiebungsfaktor_Wkst = Struktur.eingabedaten.ePruefrad.Profilverschiebung;
+			int z1_Pruefrad = Struktur.eingabedaten.ePruefrad.Zaehnezahl;
+			double Profilverschiebungsfaktor_Pruefrad = Struktur.eingabedaten.ePruefrad.Profilverschiebung;
 
-			double alphattemp_Prk = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Normaleingriffswinkel_Prk)) / Math.Cos(fkt.rad(Schraegungswinkel_Prk))));
-			double invalphatt_prk = fkt.inv(alphattemp_Prk);
-			double d01_Prk = Normalmodul_Prk * z1_Prk / Math.Cos(fkt.rad(Schraegungswinkel_Prk));
-			double d0wkst = d01_Prk * Math.Cos(fkt.rad(alphattemp_Prk));
+			double alphattemp_Wkst = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Normaleingriffswinkel_Wkst)) / Math.Cos(fkt.rad(Schraegungswinkel_Wkst))));
+			double invalphatt_wkst = fkt.inv(alphattemp_Wkst);
+			double d01_Wkst = Normalmodul_Wkst * z1_Wkst / Math.Cos(fkt.rad(Schraegungswinkel_Wkst));
+			double d0wkst = d01_Wkst * Math.Cos(fkt.rad(alphattemp_Wkst));
 
-			double Nullachsabstand = (Normalmodul_Prk * z1_Wkst / Math.Cos(fkt.rad(Schraegungswinkel_Prk)) + d01_Prk) * 0.5;
+			double Nullachsabstand = (Normalmodul_Wkst * z1_Pruefrad / Math.Cos(fkt.rad(Schraegungswinkel_Wkst)) + d01_Wkst) * 0.5;
 			// Working angle from a·cos αwt = a0·cos αt, with a0 the reference centre distance.
-			double Alphawt = fkt.grad(fkt.ACos(Nullachsabstand * Math.Cos(fkt.rad(alphattemp_Prk)) / Achsabstand_Prk));
+			double Alphawt = fkt.grad(fkt.ACos(Nullachsabstand * Math.Cos(fkt.rad(alphattemp_Wkst)) / Achsabstand_Wkst));
 
 			// Sum-of-shifts relation solved for the workpiece: x = (inv αwt − inv αt)·(z1 +
 			// z2)/(2·tan αn) − x of the master.
-			double ProfilverschiebungRohteil = (Math.Tan((Alphawt * Math.PI) / 180) - (Alphawt * Math.PI) / 180 - invalphatt_prk) * (z1_Wkst + z1_Prk) / (2 * Math.Tan(fkt.rad(Normaleingriffswinkel_Prk))) - Profilverschiebungsfaktor_Wkst;
+			double ProfilverschiebungRohteil = (Math.Tan((Alphawt * Math.PI) / 180) - (Alphawt * Math.PI) / 180 - invalphatt_wkst) * (z1_Pruefrad + z1_Wkst) / (2 * Math.Tan(fkt.rad(Normaleingriffswinkel_Wkst))) - Profilverschiebungsfaktor_Pruefrad;
 
-			double halbwinkel = fkt.grad((Math.PI - 4 * ProfilverschiebungRohteil * Math.Tan(fkt.rad(Normaleingriffswinkel_Prk))) / (2 * z1_Prk));
-			double inv_alpha_k = Messkugeldurchmesser_Prk / (z1_Prk * Normalmodul_Prk * Math.Cos(fkt.rad(Normaleingriffswinkel_Prk))) - fkt.rad(halbwinkel) + invalphatt_prk;
+			double halbwinkel = fkt.grad((Math.PI - 4 * ProfilverschiebungRohteil * Math.Tan(fkt.rad(Normaleingriffswinkel_Wkst))) / (2 * z1_Wkst));
+			double inv_alpha_k = Messkugeldurchmesser_Wkst / (z1_Wkst * Normalmodul_Wkst * Math.Cos(fkt.rad(Normaleingriffswinkel_Wkst))) - fkt.rad(halbwinkel) + invalphatt_wkst;
 			double alpha_k_vorher = fkt.grad(fkt.Pow(3 * inv_alpha_k, 1.0 / 3));
 
 			double alpha_k = 0;
@@ -540,18 +540,18 @@ namespace AdaptivHonen
 			}
 			double dk = d0wkst / Math.Cos(fkt.rad(alpha_k));
 			double MdK = 0;
-			if (z1_Prk % 2 == 0)
+			if (z1_Wkst % 2 == 0)
 			{
 				// Even tooth count: balls opposite each other. Odd count: reduced by cos(π/2z).
-				MdK = dk + Messkugeldurchmesser_Prk;
+				MdK = dk + Messkugeldurchmesser_Wkst;
 			}
 			else
 			{
-				MdK = dk * Math.Cos(Math.PI / (2 * z1_Prk)) + Messkugeldurchmesser_Prk;
+				MdK = dk * Math.Cos(Math.PI / (2 * z1_Wkst)) + Messkugeldurchmesser_Wkst;
 			}
 			// Stock per flank from the excess shift: Δx·mn·sin αn. Example: x 0.30, target 0.25,
 			// mn 2, αn 20° gives 0.05·2·0.342 = 0.0342.
-			double Aufmass = (ProfilverschiebungRohteil - Soll_Prof_Wkst) * Math.Sin(fkt.rad(Normaleingriffswinkel_Prk)) * Normalmodul_Prk;
+			double Aufmass = (ProfilverschiebungRohteil - Soll_Prof_Wkst) * Math.Sin(fkt.rad(Normaleingriffswinkel_Wkst)) * Normalmodul_Wkst;
 			ProfilverschiebungRT = ProfilverschiebungRohteil;
 
 			double Optimierungsoffset = 0;
@@ -570,20 +570,20 @@ namespace AdaptivHonen
 		/// </summary>
 		public double Paarung_Rohteil_Pruefrad_BSF(double ProfXft)
 		{
-			double Normalmodul_Prk = Struktur.eingabedaten.eAllgemein.Normalmodul;
-			double Normaleingriffswinkel_Prk = Struktur.eingabedaten.eAllgemein.Normaleingriffswinkel;
-			double Schraegungswinkel_Prk = Struktur.eingabedaten.eAllgemein.Schraegungswinkel;
-			int z1_Prk = Struktur.eingabedaten.eWerkstueck.Zaehnezahl;
-			double Messkugeldurchmesser_Prk = Struktur.eingabedaten.eWerkstueck.Messkugeldurchmesser;
+			double Normalmodul_Wkst = Struktur.eingabedaten.eAllgemein.Normalmodul;
+			double Normaleingriffswinkel_Wkst = Struktur.eingabedaten.eAllgemein.Normaleingriffswinkel;
+			double Schraegungswinkel_Wkst = Struktur.eingabedaten.eAllgemein.Schraegungswinkel;
+			int z1_Wkst = Struktur.eingabedaten.eWerkstueck.Zaehnezahl;
+			double Messkugeldurchmesser_Wkst = Struktur.eingabedaten.eWerkstueck.Messkugeldurchmesser;
 
-			double alphattemp_Prk = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Normaleingriffswinkel_Prk)) / Math.Cos(fkt.rad(Schraegungswinkel_Prk))));
-			double invalphatt_prk = fkt.inv(alphattemp_Prk);
+			double alphattemp_Wkst = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(Normaleingriffswinkel_Wkst)) / Math.Cos(fkt.rad(Schraegungswinkel_Wkst))));
+			double invalphatt_wkst = fkt.inv(alphattemp_Wkst);
 
-			double d01_Prk = Normalmodul_Prk * z1_Prk / Math.Cos(fkt.rad(Schraegungswinkel_Prk));
-			double db = d01_Prk * Math.Cos(fkt.rad(alphattemp_Prk));
+			double d01_Wkst = Normalmodul_Wkst * z1_Wkst / Math.Cos(fkt.rad(Schraegungswinkel_Wkst));
+			double db = d01_Wkst * Math.Cos(fkt.rad(alphattemp_Wkst));
 
-			double halbwinkel = fkt.grad((Math.PI - 4 * ProfXft * Math.Tan(fkt.rad(Normaleingriffswinkel_Prk))) / (2 * z1_Prk));
-			double inv_alpha_k = Messkugeldurchmesser_Prk / (z1_Prk * Normalmodul_Prk * Math.Cos(fkt.rad(Normaleingriffswinkel_Prk))) - fkt.rad(halbwinkel) + invalphatt_prk;
+			double halbwinkel = fkt.grad((Math.PI - 4 * ProfXft * Math.Tan(fkt.rad(Normaleingriffswinkel_Wkst))) / (2 * z1_Wkst));
+			double inv_alpha_k = Messkugeldurchmesser_Wkst / (z1_Wkst * Normalmodul_Wkst * Math.Cos(fkt.rad(Normaleingriffswinkel_Wkst))) - fkt.rad(halbwinkel) + invalphatt_wkst;
 
 			double alpha_k_vorher = fkt.grad(fkt.Pow(3 * inv_alpha_k, 1.0 / 3));
 			double alpha_k = 0;
@@ -599,13 +599,13 @@ namespace AdaptivHonen
 			double dk = db / Math.Cos(fkt.rad(alpha_k));
 			double MdK = 0;
 
-			if (z1_Prk % 2 == 0)
+			if (z1_Wkst % 2 == 0)
 			{
-				MdK = dk + Messkugeldurchmesser_Prk;
+				MdK = dk + Messkugeldurchmesser_Wkst;
 			}
 			else
 			{
-				MdK = dk * Math.Cos(Math.PI / (2 * z1_Prk)) + Messkugeldurchmesser_Prk;
+				MdK = dk * Math.Cos(Math.PI / (2 * z1_Wkst)) + Messkugeldurchmesser_Wkst;
 			}
 			return MdK;
 		}
@@ -1456,8 +1456,7 @@ namespace AdaptivHonen
 			{
 				// Only WKS 1 writes the finished ball dimension, which is derived from the final
 				// workpiece shift.
-				double m = Paarung_Rohteil_Pruefrad_BSF(Profilverschiebungfaktor_x1);
-				Struktur.ausgabedaten.aWerkstueck.Fertigkugelmass = m;
+				Struktur.ausgabedaten.aWerkstueck.Fertigkugelmass = Paarung_Rohteil_Pruefrad_BSF(Profilverschiebungfaktor_x1);
 			}
 			return Ausgabe;
 		}
@@ -1468,13 +1467,13 @@ namespace AdaptivHonen
 			double alpha_n = Struktur.eingabedaten.eAllgemein.Normaleingriffswinkel;
 			double beta = Struktur.eingabedaten.eWerkstueck.Schraegungswinkel;
 
-			double beta_wt = 0;
+			double alpha_t = 0;
 			double delta_beta = 0;
 
-			beta_wt = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(alpha_n)) / Math.Cos(fkt.rad(beta))));
+			alpha_t = fkt.grad(fkt.ATan(Math.Tan(fkt.rad(alpha_n)) / Math.Cos(fkt.rad(beta))));
 			// Helix slope deviation fHβ over length Lβ, converted to a helix angle change.
 			// Example: fHβ 0.01, Lβ 20, β 0, αn 20° gives 0.01/(20·0.9397) rad ≈ 0.0305°.
-			delta_beta = fkt.grad(_fHBeta * Math.Pow(Math.Cos(fkt.rad(beta)), 2) / (_LBeta * Math.Cos(fkt.rad(beta_wt))));
+			delta_beta = fkt.grad(_fHBeta * Math.Pow(Math.Cos(fkt.rad(beta)), 2) / (_LBeta * Math.Cos(fkt.rad(alpha_t))));
 
 			return beta + delta_beta;
 		}
