@@ -733,7 +733,7 @@ namespace AdaptivHonen
 		}
 
 		/// <summary>
-		/// Inverse of the method above: the ring's shift is given, and the dresser's shift (match)
+		/// Inverse of the method above: the ring's shift is given, and the dresser's shift
 		/// is returned together with the solved ring helix. Here both steps must fall below 1e-6
 		/// before the loop ends.
 		/// </summary>
