@@ -1578,8 +1578,8 @@ namespace AdaptivHonen
 		double alpha_wt2)
 		{
 			double match1 = (HR_Zaehnezahl_z2 * (Math.Tan(fkt.rad(alpha_wt2)) - fkt.rad(alpha_wt2)));
-			double match2 = (fkt.ASin(HR_Zaehnezahl_z2 * ABR_Grundkreisdurchmesser_db1 / (ABR_Zaehnezahl_z1 * HR_Grundkreisdurchmesser_db2) * Math.Sin(fkt.rad(alpha_wt2))));
-			double match4 = ABR_Zaehnezahl_z1 * (Math.Tan(match2) - match2);
+			double alpha_wt1_rad = (fkt.ASin(HR_Zaehnezahl_z2 * ABR_Grundkreisdurchmesser_db1 / (ABR_Zaehnezahl_z1 * HR_Grundkreisdurchmesser_db2) * Math.Sin(fkt.rad(alpha_wt2))));
+			double match4 = ABR_Zaehnezahl_z1 * (Math.Tan(alpha_wt1_rad) - alpha_wt1_rad);
 			double match3 = (ABR_Grundzahndicke_sbn1 + HR_Grundzahndicke_sbn2 + Normalflankenspiel_jn) / (Normalmodul_mn * Math.Cos(fkt.rad(Normaleingriffswinkel_alphan))) - Math.PI;
 			return match1 + match4 - match3;
 		}
@@ -1601,31 +1601,31 @@ namespace AdaptivHonen
 			double RAD2_Schraegungswinkel_Beta2 = eingabe.RAD2_Schraegungswinkel_Beta2;
 			bool bistWerkstueck = RAD2_Zaehnezahl_z2 > 0;
 
-			double var1A = 0;
-			double var1B = 0;
+			double pzA = 0;
+			double pzB = 0;
 
 			// Lead pz = z·mn·π/sin β. A straight gear gets 1000000 instead of a division by sin 0.
 			if (RAD1_Schraegungswinkel_Beta1 != 0)
-				var1A = RAD1_Zaehnezahl_z1 * Normalmodul_mn * Math.PI / Math.Sin(fkt.rad(RAD1_Schraegungswinkel_Beta1));
+				pzA = RAD1_Zaehnezahl_z1 * Normalmodul_mn * Math.PI / Math.Sin(fkt.rad(RAD1_Schraegungswinkel_Beta1));
 			else
-				var1A = 1000000;
+				pzA = 1000000;
 
 			if (RAD2_Schraegungswinkel_Beta2 != 0)
-				var1B = RAD2_Zaehnezahl_z2 * Normalmodul_mn * Math.PI / Math.Sin(fkt.rad(-RAD2_Schraegungswinkel_Beta2));
+				pzB = RAD2_Zaehnezahl_z2 * Normalmodul_mn * Math.PI / Math.Sin(fkt.rad(-RAD2_Schraegungswinkel_Beta2));
 			else
-				var1B = 1000000;
+				pzB = 1000000;
 
 			if (!bistWerkstueck)
 			{
-				var1A = Math.Abs(var1A);
-				var1B = Math.Abs(var1B);
+				pzA = Math.Abs(pzA);
+				pzB = Math.Abs(pzB);
 			}
 			else
 			{
 				if (RAD1_Schraegungswinkel_Beta1 > 0)
 				{
-					var1A *= -1;
-					var1B *= -1;
+					pzA *= -1;
+					pzB *= -1;
 				}
 			}
 
@@ -1663,12 +1663,12 @@ namespace AdaptivHonen
 
 			double taA = fkt.grad(fkt.ACos(db1 / dyA));
 			double var4a = fkt.inv(taA) - fkt.inv(alphawt1);
-			double ar1 = var6a * (bistWerkstueck ? -1 : 1) * fkt.Sign(RAD1_Schraegungswinkel_Beta1) * 2 * Math.PI / var1A;
+			double ar1 = var6a * (bistWerkstueck ? -1 : 1) * fkt.Sign(RAD1_Schraegungswinkel_Beta1) * 2 * Math.PI / pzA;
 			double ar3 = ar2 - ar1 - var4a; //in unsere darstellung rein
 
 			double taB = fkt.grad(fkt.ACos(db2 / dyB));
 			double var4b = fkt.inv(taB) - fkt.inv(alphawt2);
-			double TAol_links = var6b * (bistWerkstueck ? -1 : fkt.Sign(i1)) * fkt.Sign(RAD2_Schraegungswinkel_Beta2) * 2 * Math.PI / var1B;
+			double TAol_links = var6b * (bistWerkstueck ? -1 : fkt.Sign(i1)) * fkt.Sign(RAD2_Schraegungswinkel_Beta2) * 2 * Math.PI / pzB;
 			double TAul_links = var3a - TAol_links - var4b;
 
 			return (bistWerkstueck ? -ar3 - TAul_links * RAD2_Zaehnezahl_z2 / RAD1_Zaehnezahl_z1 : -TAul_links - ar3 * RAD1_Zaehnezahl_z1 / RAD2_Zaehnezahl_z2) * (bistWerkstueck ? dyA : dyB) * 0.5;
