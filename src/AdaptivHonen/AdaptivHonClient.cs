@@ -523,7 +523,6 @@ namespace AdaptivHonen {
             // confused with field separators in any locale.
             System.Globalization.CultureInfo customCulture = new System.Globalization.CultureInfo("en-US");
             string dfq_rp = "";
-            string csv_rp = "";
 
             // Lengths are padded to "000.000". For example, 12.3456 becomes "012.346".
             if (texte.csvheader.def_ballsizeRP) { dfq_rp = dfq_rp + Math.Round(ahs_pre.ausgabedaten.aWerkstueck.Kugelmass, 3).ToString("000.000", customCulture) + str; }
@@ -551,7 +550,7 @@ namespace AdaptivHonen {
             // CSV header.
             if (dfq_rp.EndsWith(str)) { dfq_rp = dfq_rp.Remove(dfq_rp.Length - 1); }
 
-            csv_rp = dfq_rp.Replace(str, csv_sep);
+            string csv_rp = dfq_rp.Replace(str, csv_sep);
 
             #endregion
 
